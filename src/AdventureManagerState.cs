@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public enum AdventureManagerState
+{
+	/// <summary>
+	/// The explicit numbers keep each stage's value fixed even if members are reordered.
+	/// </summary>
+	Spawned = 0, 
+	Initialized = 1, 
+	Playing = 2, 
+}

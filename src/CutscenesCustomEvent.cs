@@ -1,0 +1,4 @@
+/// <summary>
+/// customEvent arrives as a plain int alongside the cutscene.
+/// </summary>
+public delegate void CutsceneCustomEventHandler(Cutscene id, int customEvent);

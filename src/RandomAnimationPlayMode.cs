@@ -1,0 +1,11 @@
+using System;
+
+/// <summary>
+/// Values serialize as numbers, so reordering members changes stored selections.
+/// </summary>
+[Serializable]
+public enum RandomAnimationPlayMode
+{
+	Sequence,
+	Random,
+}

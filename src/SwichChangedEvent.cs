@@ -1,0 +1,6 @@
+using UnityEngine;
+
+/// <summary>
+/// UIOnOffSwitch raises this with the state after toggling.
+/// </summary>
+public delegate void SwichChangedEvent(bool isOn);

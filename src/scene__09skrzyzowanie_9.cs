@@ -1,0 +1,2 @@
+public partial class scene__09skrzyzowanie_9 {
+}
