@@ -773,6 +773,11 @@ public class AdventureGame
 	    MIS1083 = 1083
 	}
 
+    /* NPC */
+
+	public static readonly int NPC_MIS = 1;
+	public static readonly int NPC_PRO = 11;
+
     /* DIFFICULTY */
 
 	public static readonly int enum_Difficulty_Easy = 0;
@@ -1783,68 +1788,11 @@ public class AdventureGame
 		// order. A new scene needs its own case, or it falls through to the error log.
 		switch (sceneId)
 		{
-	        case 1:
-	            scene__01intro_1.CreateDialogs();
-	            break;
 	        case 2:
 	            scene__02ciocia_2.CreateDialogs();
 	            break;
-	        case 3:
-	            scene__03rak_3.CreateDialogs();
-	            break;
-	        case 4:
-	            scene__04zabki_4.CreateDialogs();
-	            break;
-	        case 5:
-	            scene__05wiewiorka_5.CreateDialogs();
-	            break;
-	        case 6:
-	            scene__06sumbum_6.CreateDialogs();
-	            break;
-	        case 7:
-	            scene__07rozwidlenie_7.CreateDialogs();
-	            break;
-	        case 8:
-	            scene__08mostek_chodzi_8.CreateDialogs();
-	            break;
-	        case 9:
-	            scene__09skrzyzowanie_9.CreateDialogs();
-	            break;
-	        case 10:
-	            scene__10bosman_10.CreateDialogs();
-	            break;
 	        case 11:
 	            scene__11wydra_11.CreateDialogs();
-	            break;
-	        case 12:
-	            scene__12helm_12.CreateDialogs();
-	            break;
-	        case 13:
-	            scene__13slimak_13.CreateDialogs();
-	            break;
-	        case 14:
-	            scene__14soltys_14.CreateDialogs();
-	            break;
-	        case 15:
-	            scene__15padalec_15.CreateDialogs();
-	            break;
-	        case 17:
-	            scene__17czapla_17.CreateDialogs();
-	            break;
-	        case 16:
-	            scene__16las_16.CreateDialogs();
-	            break;
-	        case 19:
-	            scene__19kaczki_19.CreateDialogs();
-	            break;
-	        case 18:
-	            scene__18szuwary_18.CreateDialogs();
-	            break;
-	        case 21:
-	            scene__21pomost_21.CreateDialogs();
-	            break;
-	        case 20:
-	            scene__20brzozy_20.CreateDialogs();
 	            break;
 	        case 23:
 	            scene__002orzechy_23.CreateDialogs();
@@ -1863,9 +1811,6 @@ public class AdventureGame
 	            break;
 	        case 26:
 	            scene__005rownanie_26.CreateDialogs();
-	            break;
-	        case 29:
-	            scene__08mostek_plynie_29.CreateDialogs();
 	            break;
 	        case 28:
 	            scene__007kaczki_28.CreateDialogs();

@@ -8,4 +8,5 @@ public enum AdventureManagerState
 	Spawned = 0, 
 	Initialized = 1, 
 	Playing = 2, 
+	NotInitialized = Spawned, // the state before Initialize(): AdventureManager reads this name, PlayMenu sets Spawned
 }

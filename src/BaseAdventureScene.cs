@@ -323,7 +323,7 @@ public class BaseAdventureScene : MonoBehaviour
 			OnAttach();
 			return;
 		}
-		if(uiCommand == UICommand.Play)
+		if(uiCommand == UICommand.Replay)
 		{
 			OnReplay();
 			return;

@@ -1,6 +1,4 @@
 using UnityEngine;
-using nAudio;
-using nMemory;
 
 /// <summary>
 /// Enable/disbale fast forwarding of the current cutscene

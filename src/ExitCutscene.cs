@@ -1,5 +1,4 @@
 using UnityEngine;
-using nAudio;
 
 /// <summary>
 /// Cutscene that moves the hero to a marked point and detaches the current room and plays the exit dialog

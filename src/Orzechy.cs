@@ -8,6 +8,8 @@ using System.Collections.Generic;
 /// </summary>
 public class Orzechy : MonoBehaviour
 {
+	// Inventory reads this as the "not made" value of PublicFlags.ORZECHOWYWYCIAG (flag 51, enum_00_Inventory_lemoniada_jest_tak = 0 in AdventureGame.cs).
+	public const int NIE_ZROBIONY = 0;
 	public int failSuma;
 	public mainOrzechy main;
 	private int indexMenu;

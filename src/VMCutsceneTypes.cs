@@ -39,6 +39,15 @@ public class RootCutscene : GroupCutscene
     }
 
     /// <summary>
+    /// Same as the base member, typed for assignment to a RootCutscene.
+    /// </summary>
+    public new RootCutscene SetDebugData(CutsceneDebugData debugData)
+    {
+        base.SetDebugData(debugData);
+        return this;
+    }
+
+    /// <summary>
     /// The finished records are cleared before base.Start, so results from an earlier run cannot
     /// satisfy waits in this one.
     /// </summary>

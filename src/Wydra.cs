@@ -107,7 +107,7 @@ public class Wydra : MonoBehaviour {
 		// Skips all motion while time is paused; Time.deltaTime-based steps would otherwise still
 		// run on realtime checks.
 		if (Time.timeScale > 0) {
-			if (currentTargetNavPoint != null && currentTargetNavPoint.type == NavPoint.NavPointType.down) {
+			if (currentTargetNavPoint != null && currentTargetNavPoint.type == NavPoint.NavPointType.upperIdle) {
 				// Exact float equality: the drop only happens once the swim has snapped the
 				// position onto the target's y.
 				if (transform.position.y == currentTargetNavPoint.transform.position.y) {
@@ -231,7 +231,7 @@ public class Wydra : MonoBehaviour {
 			if (Time.realtimeSinceStartup > restartTime && restart) {
 				SwimTo(escapeToNavPoint, transform.position.x);
 				pompki.fadeScript.PrepareToFadeOut();
-				pompki.fadeScript.StartFade((int)FadeScript.FadeType.outWhite);
+				pompki.fadeScript.StartFade(Fade.FadeOut);
 				// Subscribes after starting the fade; OnFadeFinished unsubscribes itself so each
 				// fade calls it once.
 				pompki.fadeScript.Finished += OnFadeFinished;
@@ -250,7 +250,7 @@ public class Wydra : MonoBehaviour {
 		pompki.restart = true;
 		pompki.fadeScript.Finished += OnFadeFinishedIn;
 		pompki.fadeScript.PrepareToFadeIn();
-		pompki.fadeScript.StartFade((int)FadeScript.FadeType.white);
+		pompki.fadeScript.StartFade(Fade.FadeIn);
 	}
 
 	void OnFadeFinishedIn(int fadeType) {

@@ -1,8 +1,5 @@
 using System;
 using UnityEngine;
-using Cutscenes;
-using Dialogs;
-using Dialogs.Cutscenes;
 /// <summary>
 /// Holds only the static registration routine for the frog mini-game scenes. Nothing here keeps
 /// state between calls, so all behaviour lives in what CreateDialogs hands to the cutscene manager.

@@ -1,0 +1,186 @@
+using System;
+using System.Diagnostics;
+using System.Globalization;
+using UnityEngine;
+
+namespace Host
+{
+	/// <summary>
+	/// The engine player's loop and the typed commands that drive it. Frames keep pace with real
+	/// time (the game's popups time themselves by the clock).
+	/// </summary>
+	public static class HostCommands
+	{
+		/// <summary>Frames run after each command.</summary>
+		public static int FramesAfterCommand = 3;
+		/// <summary>Set by quit, or when the game quits.</summary>
+		public static bool Done;
+
+		static readonly Stopwatch clock = new Stopwatch();
+		static double due;
+
+		/// <summary>Starts the game at the main menu with its prefs in the given folder.</summary>
+		public static void Start(string persistentDataPath)
+		{
+			Debugger.DebugLog = true;
+			EnginePlayer.PersistentDataPath = persistentDataPath;
+			EnginePlayer.Reset();
+			Scenes.RegisterAll();
+			Done = false;
+			clock.Restart();
+			due = 0;
+			EnginePlayer.LoadScene(MainMenuScene.Name);
+			Frames(FramesAfterCommand);
+		}
+
+		/// <summary>Runs one command line; returns what it printed (empty for most commands).</summary>
+		public static string Execute(string line)
+		{
+			string[] w = line.Trim().Split(new char[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+			if (w.Length == 0)
+				return "";
+			string reply = "";
+			try
+			{
+				switch (w[0])
+				{
+				case "click":
+					reply = Click(w[1]);
+					break;
+				case "drag":
+					reply = Drag(w[1], Number(w[2]), Number(w[3]));
+					break;
+				case "key":
+					EnginePlayer.PressKey((KeyCode)Enum.Parse(typeof(KeyCode), w[1], true));
+					Frames(FramesAfterCommand);
+					break;
+				case "wait":
+					Frames((int)Math.Round(Number(w[1]) / EnginePlayer.FrameTime));
+					break;
+				case "flag":
+					AdventureManager m = Manager();
+					int id = int.Parse(w[1], CultureInfo.InvariantCulture);
+					reply = m == null ? "no game running" : "flag " + id + " = " + m.GetFlagValue(id);
+					break;
+				case "scene":
+					reply = Scene();
+					break;
+				case "quit":
+					Done = true;
+					break;
+				default:
+					reply = "unknown command: " + w[0] + " (click NAME, drag NAME DX DY, key KEY, wait SECONDS, flag ID, scene, quit)";
+					break;
+				}
+			}
+			catch (Exception e)
+			{
+				reply = "error: " + (e is IndexOutOfRangeException ? "missing argument" : e.Message);
+			}
+			if (EnginePlayer.QuitCalled && !Done)
+			{
+				Done = true;
+				reply += (reply.Length > 0 ? "\n" : "") + "the game quit";
+			}
+			if (reply.Length > 0)
+				Console.WriteLine(reply);
+			return reply;
+		}
+
+		static float Number(string s)
+		{
+			return float.Parse(s, CultureInfo.InvariantCulture);
+		}
+
+		/// <summary>One frame, then a sleep until real time catches up with the game's frame time.</summary>
+		public static void Frame()
+		{
+			EnginePlayer.Step();
+			due += EnginePlayer.FrameTime * 1000.0;
+			double ahead = due - clock.Elapsed.TotalMilliseconds;
+			if (ahead > 0)
+				System.Threading.Thread.Sleep((int)Math.Ceiling(ahead));
+			else if (ahead < -100)
+				due = clock.Elapsed.TotalMilliseconds;
+		}
+
+		public static void Frames(int n)
+		{
+			for (int i = 0; i < n; i++)
+				Frame();
+		}
+
+		static AdventureManager Manager()
+		{
+			return UnityEngine.Object.FindObjectOfType(typeof(AdventureManager)) as AdventureManager;
+		}
+
+		static string Scene()
+		{
+			AdventureManager m = Manager();
+			string id = m != null && m.CurrentScene != null ? m.CurrentScene.sceneID.ToString() : "-";
+			return "scene " + id + " " + Application.loadedLevelName;
+		}
+
+		/// <summary>The active collider of that name (or path end), and the camera that sees its layer.</summary>
+		static bool Locate(string name, out Vector3 screenPoint)
+		{
+			screenPoint = Vector3.zero;
+			foreach (UnityEngine.Object o in UnityEngine.Object.FindObjectsOfType(typeof(Collider)))
+			{
+				Collider c = (Collider)o;
+				if (!c.enabled || (c.name != name && !Path(c.transform).EndsWith("/" + name)))
+					continue;
+				Camera[] cams = Camera.allCameras;
+				for (int i = cams.Length - 1; i >= 0; i--)
+				{
+					if ((cams[i].cullingMask & (1 << c.gameObject.layer)) != 0)
+					{
+						screenPoint = cams[i].WorldToScreenPoint(c.bounds.center);
+						screenPoint.z = 0;
+						return true;
+					}
+				}
+			}
+			return false;
+		}
+
+		static string Path(Transform t)
+		{
+			return t.parent == null ? "/" + t.name : Path(t.parent) + "/" + t.name;
+		}
+
+		/// <summary>The mouse goes to the object's screen point, is pressed for a frame and released.</summary>
+		static string Click(string name)
+		{
+			Vector3 p;
+			if (!Locate(name, out p))
+				return "nothing clickable named " + name;
+			EnginePlayer.SetMouse(p, true);
+			Frame();
+			EnginePlayer.SetMouse(p, false);
+			Frame();
+			Frames(FramesAfterCommand);
+			return "";
+		}
+
+		/// <summary>Press on the object, move by (dx, dy) screen pixels over ten frames, release.</summary>
+		static string Drag(string name, float dx, float dy)
+		{
+			Vector3 p;
+			if (!Locate(name, out p))
+				return "nothing clickable named " + name;
+			EnginePlayer.SetMouse(p, true);
+			Frame();
+			for (int i = 1; i <= 10; i++)
+			{
+				EnginePlayer.SetMouse(p + new Vector3(dx, dy, 0) * (i / 10f), true);
+				Frame();
+			}
+			EnginePlayer.SetMouse(p + new Vector3(dx, dy, 0), false);
+			Frame();
+			Frames(FramesAfterCommand);
+			return "";
+		}
+	}
+}

@@ -1,0 +1,50 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+namespace Host
+{
+	/// <summary>
+	/// The minigame scenes (ids 22-28) with their scene classes, and the tester scene
+	/// "minigame_tester" (id 2000) listing them: the scene script with its camera data, the fade, the
+	/// CutsceneManager and the TraceCollider, enough to load and fade in.
+	/// </summary>
+	public static class MinigameScenes
+	{
+		static readonly Dictionary<int, Type> sceneClasses = new Dictionary<int, Type> {
+			{ 22, typeof(mainZabki) },
+			{ 23, typeof(mainOrzechy) },
+			{ 24, typeof(Mapa) },
+			{ 25, typeof(mainRiverraid) },
+			{ 26, typeof(mainRownanie) },
+			{ 27, typeof(Pompki) },
+			{ 28, typeof(mainKaczki) }
+		};
+
+		public static bool Has(int sceneId)
+		{
+			return sceneClasses.ContainsKey(sceneId);
+		}
+
+		public static void Build(int sceneId)
+		{
+			Camera cam = Kit.MainCamera(10f);
+			Kit.SceneBasics();
+			Fade fade = Kit.Fade(cam.transform);
+			BaseAdventureScene scene = (BaseAdventureScene)Kit.Obj("Scene", null).AddComponent(sceneClasses[sceneId]);
+			Kit.SetUpScene(scene, sceneId, cam, fade);
+			scene.IS_THIS_A_MINIGAME = true;
+			scene.minigameDescriptionSpeechId = new int[0];
+		}
+
+		public static void BuildTester(string[] minigameFiles)
+		{
+			Camera cam = Kit.MainCamera(10f);
+			Kit.SceneBasics();
+			Fade fade = Kit.Fade(cam.transform);
+			minigameTester tester = Kit.Obj("Scene", null).AddComponent<minigameTester>();
+			Kit.SetUpScene(tester, 2000, cam, fade);
+			tester.minigameList = minigameFiles;
+		}
+	}
+}

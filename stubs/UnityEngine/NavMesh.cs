@@ -1,0 +1,268 @@
+// Stand-in for the game engine (UnityEngine): NavMesh and NavMeshAgent. Agents walk straight to their destination; there is no mesh data.
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+	public struct NavMeshHit
+	{
+		internal Vector3 m_Position;
+		internal Vector3 m_Normal;
+		internal float m_Distance;
+		internal int m_Mask;
+		internal bool m_Hit;
+
+		public Vector3 position { get { return m_Position; } set { m_Position = value; } }
+		public Vector3 normal { get { return m_Normal; } set { m_Normal = value; } }
+		public float distance { get { return m_Distance; } set { m_Distance = value; } }
+		public int mask { get { return m_Mask; } set { m_Mask = value; } }
+		public bool hit { get { return m_Hit; } set { m_Hit = value; } }
+	}
+
+	public enum NavMeshPathStatus
+	{
+		PathComplete = 0,
+		PathPartial = 1,
+		PathInvalid = 2
+	}
+
+	public sealed class NavMeshPath
+	{
+		internal Vector3[] m_Corners = new Vector3[0];
+		internal NavMeshPathStatus m_Status = NavMeshPathStatus.PathInvalid;
+
+		public NavMeshPath() { }
+
+		public Vector3[] corners { get { return (Vector3[])m_Corners.Clone(); } }
+		public NavMeshPathStatus status { get { return m_Status; } }
+
+		public void ClearCorners()
+		{
+			m_Corners = new Vector3[0];
+			m_Status = NavMeshPathStatus.PathInvalid;
+		}
+	}
+
+	public sealed class NavMesh
+	{
+		// Without mesh data every point is walkable, on layer 0 ("Default").
+		public const int AllAreas = -1;
+
+		static List<string> s_Layers = new List<string> { "Default", "Not Walkable", "Jump" };
+
+		// The built-in layers, then each other name gets the next free index on first use.
+		public static int GetNavMeshLayerFromName(string layerName)
+		{
+			int i = s_Layers.IndexOf(layerName);
+			if (i >= 0)
+				return i;
+			if (s_Layers.Count >= 32)
+				return -1;
+			s_Layers.Add(layerName);
+			return s_Layers.Count - 1;
+		}
+
+		public static bool FindClosestEdge(Vector3 sourcePosition, out NavMeshHit hit, int passableMask)
+		{
+			hit = new NavMeshHit();
+			hit.m_Position = sourcePosition;
+			hit.m_Mask = 1;
+			hit.m_Hit = true;
+			return true;
+		}
+
+		public static bool SamplePosition(Vector3 sourcePosition, out NavMeshHit hit, float maxDistance, int allowedMask)
+		{
+			return FindClosestEdge(sourcePosition, out hit, allowedMask);
+		}
+
+		public static bool CalculatePath(Vector3 sourcePosition, Vector3 targetPosition, int passableMask, NavMeshPath path)
+		{
+			path.m_Corners = new Vector3[] { sourcePosition, targetPosition };
+			path.m_Status = NavMeshPathStatus.PathComplete;
+			return true;
+		}
+	}
+
+	public sealed class NavMeshAgent : Behaviour
+	{
+		bool m_HasPath;
+		bool m_Stopped;
+		Vector3 m_Destination;
+		Vector3 m_Velocity;
+		Vector3 m_NextPosition;
+		bool m_HasNext;
+
+		public float speed = 3.5f;
+		public float angularSpeed = 120f;
+		public float acceleration = 8f;
+		public float stoppingDistance;
+		public float radius = 0.5f;
+		public float height = 2f;
+		public float baseOffset;
+		public bool autoBraking = true;
+		public bool autoRepath = true;
+		public int walkableMask = -1;
+		public int avoidancePriority = 50;
+		public bool updatePosition = true;
+		public bool updateRotation = true;
+
+		public bool hasPath { get { return m_HasPath; } }
+		public bool pathPending { get { return false; } }
+		public bool isOnOffMeshLink { get { return false; } }
+		public bool isPathStale { get { return false; } }
+		public NavMeshPathStatus pathStatus { get { return m_HasPath ? NavMeshPathStatus.PathComplete : NavMeshPathStatus.PathInvalid; } }
+		public Vector3 velocity { get { return m_Velocity; } set { m_Velocity = value; } }
+		public Vector3 desiredVelocity { get { return m_Velocity; } }
+		public Vector3 steeringTarget { get { return m_Destination; } }
+
+		public Vector3 nextPosition
+		{
+			get { return m_HasNext ? m_NextPosition : transform.position; }
+			set
+			{
+				m_NextPosition = value;
+				m_HasNext = true;
+			}
+		}
+
+		public Vector3 destination
+		{
+			get { return m_HasPath ? m_Destination : transform.position; }
+			set { SetDestination(value); }
+		}
+
+		public float remainingDistance
+		{
+			get { return m_HasPath ? Vector3.Distance(nextPosition, m_Destination) : 0f; }
+		}
+
+		public NavMeshPath path
+		{
+			get
+			{
+				NavMeshPath p = new NavMeshPath();
+				if (m_HasPath)
+				{
+					p.m_Corners = new Vector3[] { nextPosition, m_Destination };
+					p.m_Status = NavMeshPathStatus.PathComplete;
+				}
+				return p;
+			}
+			set { SetPath(value); }
+		}
+
+		public bool SetDestination(Vector3 target)
+		{
+			m_Destination = target;
+			m_HasPath = true;
+			m_Stopped = false;
+			return true;
+		}
+
+		public bool CalculatePath(Vector3 targetPosition, NavMeshPath path)
+		{
+			return NavMesh.CalculatePath(nextPosition, targetPosition, walkableMask, path);
+		}
+
+		public bool SetPath(NavMeshPath path)
+		{
+			if (path == null || path.m_Corners.Length == 0)
+				return false;
+			return SetDestination(path.m_Corners[path.m_Corners.Length - 1]);
+		}
+
+		public void ResetPath()
+		{
+			m_HasPath = false;
+			m_Velocity = Vector3.zero;
+		}
+
+		public void Stop() { Stop(false); }
+
+		public void Stop(bool stopUpdates)
+		{
+			m_Stopped = true;
+			m_Velocity = Vector3.zero;
+		}
+
+		public void Resume() { m_Stopped = false; }
+
+		public bool Warp(Vector3 newPosition)
+		{
+			transform.position = newPosition;
+			m_NextPosition = newPosition;
+			return true;
+		}
+
+		// The point maxDistance along the path (the whole path is on layer 0, mask 1); true when the path ends before it.
+		public bool SamplePathPosition(int passableMask, float maxDistance, out NavMeshHit hit)
+		{
+			hit = new NavMeshHit();
+			Vector3 from = nextPosition;
+			Vector3 to = m_HasPath ? m_Destination : from;
+			float d = Vector3.Distance(from, to);
+			hit.m_Position = Vector3.MoveTowards(from, to, maxDistance);
+			hit.m_Distance = Math.Min(d, maxDistance);
+			hit.m_Mask = 1;
+			hit.m_Hit = d <= maxDistance;
+			return d <= maxDistance;
+		}
+
+		public bool FindClosestEdge(out NavMeshHit hit) { return NavMesh.FindClosestEdge(nextPosition, out hit, walkableMask); }
+
+		public void Move(Vector3 offset)
+		{
+			nextPosition = nextPosition + offset;
+			if (updatePosition)
+				transform.position = m_NextPosition;
+		}
+
+		// One frame of straight-line walking at speed; the path ends on arrival.
+		internal void Advance(float dt)
+		{
+			Vector3 pos = nextPosition;
+			if (!m_HasPath || m_Stopped)
+			{
+				m_Velocity = Vector3.zero;
+				return;
+			}
+			Vector3 to = m_Destination;
+			to.y = pos.y;
+			float remaining = Vector3.Distance(pos, m_Destination);
+			if (remaining <= Math.Max(stoppingDistance, 1e-4f))
+			{
+				m_Velocity = Vector3.zero;
+				if (stoppingDistance <= 0f)
+					m_HasPath = false;
+				return;
+			}
+			Vector3 next = Vector3.MoveTowards(pos, m_Destination, speed * dt);
+			if (stoppingDistance > 0f && Vector3.Distance(next, m_Destination) < stoppingDistance)
+				next = m_Destination + (pos - m_Destination).normalized * stoppingDistance;
+			m_Velocity = dt > 0f ? (next - pos) / dt : Vector3.zero;
+			m_NextPosition = next;
+			m_HasNext = true;
+			if (updatePosition)
+				transform.position = next;
+			if (updateRotation && (next - pos).sqrMagnitude > 1e-10f)
+			{
+				Vector3 dir = next - pos;
+				dir.y = 0f;
+				if (dir.sqrMagnitude > 1e-10f)
+					transform.rotation = Quaternion.LookRotation(dir);
+			}
+			if (next == m_Destination)
+			{
+				m_HasPath = false;
+				m_Velocity = Vector3.zero;
+			}
+		}
+
+		internal override void OnEngineEnable()
+		{
+			m_NextPosition = transform.position;
+			m_HasNext = true;
+		}
+	}
+}

@@ -1,0 +1,320 @@
+// Stand-in for the game engine (UnityEngine): renderers, meshes, materials, textures, lights. Nothing is drawn; state is kept.
+using System;
+
+namespace UnityEngine
+{
+	public class Renderer : Behaviour
+	{
+		Material m_Material;
+		// Local box the bounds come from when there is no mesh (the host may lay it out).
+		public Vector3 center = Vector3.zero;
+		public Vector3 size = Vector3.one;
+		public bool castShadows;
+		public bool receiveShadows;
+		public int sortingOrder;
+
+		public Material material
+		{
+			get
+			{
+				if (m_Material == null)
+					m_Material = new Material((Shader)null);
+				return m_Material;
+			}
+			set { m_Material = value; }
+		}
+
+		public Material sharedMaterial
+		{
+			get { return material; }
+			set { m_Material = value; }
+		}
+
+		public Material[] materials
+		{
+			get { return new Material[] { material }; }
+			set { m_Material = value != null && value.Length > 0 ? value[0] : null; }
+		}
+
+		public Material[] sharedMaterials
+		{
+			get { return materials; }
+			set { materials = value; }
+		}
+
+		public bool isVisible { get { return enabled && gameObject.activeInHierarchy; } }
+
+		public Bounds bounds
+		{
+			get
+			{
+				MeshFilter mf = GetComponent<MeshFilter>();
+				if ((object)mf != null && mf.sharedMesh != null && mf.sharedMesh.vertices.Length > 0)
+				{
+					Bounds mb = mf.sharedMesh.bounds;
+					return Physics.WorldBounds(transform, mb.center, mb.size);
+				}
+				return Physics.WorldBounds(transform, center, size);
+			}
+		}
+	}
+
+	public class MeshRenderer : Renderer
+	{
+	}
+
+	public class SkinnedMeshRenderer : Renderer
+	{
+		public Mesh sharedMesh;
+	}
+
+	public class LineRenderer : Renderer
+	{
+	}
+
+	public sealed class MeshFilter : Component
+	{
+		Mesh m_Mesh;
+
+		public Mesh mesh
+		{
+			get
+			{
+				if (m_Mesh == null)
+					m_Mesh = new Mesh();
+				return m_Mesh;
+			}
+			set { m_Mesh = value; }
+		}
+
+		public Mesh sharedMesh
+		{
+			get { return m_Mesh; }
+			set { m_Mesh = value; }
+		}
+	}
+
+	public sealed class Mesh : Object
+	{
+		Bounds m_Bounds;
+
+		public Vector3[] vertices = new Vector3[0];
+		public Vector3[] normals = new Vector3[0];
+		public Vector2[] uv = new Vector2[0];
+		public int[] triangles = new int[0];
+		public Color[] colors = new Color[0];
+
+		public Mesh() { }
+
+		public int vertexCount { get { return vertices.Length; } }
+
+		public Bounds bounds
+		{
+			get { return m_Bounds; }
+			set { m_Bounds = value; }
+		}
+
+		public void Clear()
+		{
+			vertices = new Vector3[0];
+			normals = new Vector3[0];
+			uv = new Vector2[0];
+			triangles = new int[0];
+			colors = new Color[0];
+		}
+
+		public void RecalculateBounds()
+		{
+			if (vertices.Length == 0)
+			{
+				m_Bounds = new Bounds(Vector3.zero, Vector3.zero);
+				return;
+			}
+			Bounds b = new Bounds(vertices[0], Vector3.zero);
+			foreach (Vector3 v in vertices)
+				b.Encapsulate(v);
+			m_Bounds = b;
+		}
+
+		public void RecalculateNormals()
+		{
+			normals = new Vector3[vertices.Length];
+			for (int i = 0; i < normals.Length; i++)
+				normals[i] = Vector3.back;
+		}
+	}
+
+	public sealed class Shader : Object
+	{
+		public static Shader Find(string name)
+		{
+			Shader s = new Shader();
+			s.name = name;
+			return s;
+		}
+	}
+
+	public class Material : Object
+	{
+		public Shader shader;
+		public Color color = Color.white;
+		public Texture mainTexture;
+		public Vector2 mainTextureScale = Vector2.one;
+		public Vector2 mainTextureOffset = Vector2.zero;
+		public int renderQueue;
+
+		public Material(Shader shader) { this.shader = shader; }
+
+		public Material(Material source)
+		{
+			shader = source.shader;
+			color = source.color;
+			mainTexture = source.mainTexture;
+			mainTextureScale = source.mainTextureScale;
+			mainTextureOffset = source.mainTextureOffset;
+		}
+
+		internal Material() { }
+
+		public void SetColor(string propertyName, Color c) { if (propertyName == "_Color") color = c; }
+		public Color GetColor(string propertyName) { return color; }
+		public void SetFloat(string propertyName, float value) { }
+		public void SetTexture(string propertyName, Texture t) { if (propertyName == "_MainTex") mainTexture = t; }
+	}
+
+	public class Texture : Object
+	{
+		internal int m_Width = 1;
+		internal int m_Height = 1;
+
+		public virtual int width { get { return m_Width; } set { m_Width = value; } }
+		public virtual int height { get { return m_Height; } set { m_Height = value; } }
+		public FilterMode filterMode;
+		public TextureWrapMode wrapMode;
+	}
+
+	public enum FilterMode
+	{
+		Point = 0,
+		Bilinear = 1,
+		Trilinear = 2
+	}
+
+	public enum TextureWrapMode
+	{
+		Repeat = 0,
+		Clamp = 1
+	}
+
+	public enum TextureFormat
+	{
+		Alpha8 = 1,
+		RGB24 = 3,
+		RGBA32 = 4,
+		ARGB32 = 5
+	}
+
+	public enum RenderTextureFormat
+	{
+		ARGB32 = 0,
+		Depth = 1,
+		Default = 7
+	}
+
+	public sealed class Texture2D : Texture
+	{
+		byte[] m_Data = new byte[0];
+
+		public TextureFormat format = TextureFormat.RGBA32;
+
+		public Texture2D(int width, int height)
+		{
+			m_Width = width;
+			m_Height = height;
+		}
+
+		public Texture2D(int width, int height, TextureFormat format, bool mipmap)
+		{
+			m_Width = width;
+			m_Height = height;
+			this.format = format;
+		}
+
+		internal Texture2D() { }
+
+		// Keeps the bytes; reads the size from a PNG header when there is one.
+		public bool LoadImage(byte[] data)
+		{
+			if (data == null)
+				return false;
+			m_Data = (byte[])data.Clone();
+			if (data.Length >= 24 && data[1] == (byte)'P' && data[2] == (byte)'N' && data[3] == (byte)'G')
+			{
+				m_Width = (data[16] << 24) | (data[17] << 16) | (data[18] << 8) | data[19];
+				m_Height = (data[20] << 24) | (data[21] << 16) | (data[22] << 8) | data[23];
+			}
+			return true;
+		}
+
+		public byte[] EncodeToPNG() { return (byte[])m_Data.Clone(); }
+
+		public void Apply() { }
+		public void Apply(bool updateMipmaps) { }
+		public void ReadPixels(Rect source, int destX, int destY) { }
+		public void ReadPixels(Rect source, int destX, int destY, bool recalculateMipMaps) { }
+		public void SetPixel(int x, int y, Color color) { }
+		public Color GetPixel(int x, int y) { return Color.clear; }
+		public void Resize(int width, int height) { m_Width = width; m_Height = height; }
+	}
+
+	public sealed class RenderTexture : Texture
+	{
+		public static RenderTexture active { get; set; }
+
+		public RenderTexture(int width, int height, int depth)
+		{
+			m_Width = width;
+			m_Height = height;
+		}
+
+		public static RenderTexture GetTemporary(int width, int height, int depthBuffer, RenderTextureFormat format)
+		{
+			return new RenderTexture(width, height, depthBuffer);
+		}
+
+		public static void ReleaseTemporary(RenderTexture temp) { }
+	}
+
+	public enum LightType
+	{
+		Spot = 0,
+		Directional = 1,
+		Point = 2
+	}
+
+	public sealed class Light : Behaviour
+	{
+		public Color color = Color.white;
+		public float intensity = 1f;
+		public float range = 10f;
+		public LightType type = LightType.Point;
+	}
+
+	public sealed class RenderSettings
+	{
+		public static Color ambientLight = new Color(0.2f, 0.2f, 0.2f, 1f);
+		public static bool fog;
+	}
+
+	public sealed class Gizmos
+	{
+		public static Color color;
+		public static void DrawWireCube(Vector3 center, Vector3 size) { }
+		public static void DrawLine(Vector3 from, Vector3 to) { }
+	}
+
+	public sealed class Projector : Behaviour
+	{
+		public Material material;
+	}
+}

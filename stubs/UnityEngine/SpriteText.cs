@@ -1,0 +1,28 @@
+// Third-party stand-in (a sprite-text component used with the engine), part of the engine stand-in; global namespace.
+using UnityEngine;
+
+// A text component. Nothing is drawn; the text and its layout values are kept.
+public class SpriteText : MonoBehaviour
+{
+	string text = "";
+	Camera renderCamera;
+
+	public Vector3 screenPos;
+	public float characterSize = 1f;
+	public float lineSpacing = 1.1f;
+	public float maxWidth;
+
+	public string Text
+	{
+		get { return text; }
+		set { text = value ?? ""; }
+	}
+
+	public Camera RenderCamera { get { return renderCamera; } }
+
+	public void SetCamera(Camera c) { renderCamera = c; }
+
+	public void SetCharacterSize(float size) { characterSize = size; }
+
+	public void SetLineSpacing(float spacing) { lineSpacing = spacing; }
+}
