@@ -47,11 +47,32 @@ namespace Host
 				case "click":
 					reply = Click(w[1]);
 					break;
+				case "clickat":
+					reply = ClickAt(w[1], Number(w[2]), Number(w[3]));
+					break;
 				case "drag":
 					reply = Drag(w[1], Number(w[2]), Number(w[3]));
 					break;
 				case "key":
+					if (w.Length > 2)
+					{
+						HoldKey((KeyCode)Enum.Parse(typeof(KeyCode), w[1], true), Number(w[2]));
+						break;
+					}
 					EnginePlayer.PressKey((KeyCode)Enum.Parse(typeof(KeyCode), w[1], true));
+					Frames(FramesAfterCommand);
+					break;
+				case "hold":
+					reply = Hold(w[1], Number(w[2]));
+					break;
+				case "button":
+					// A GUI button (OnGUI) by its text, e.g. the minigame tester's list.
+					EnginePlayer.PressButton(line.Trim().Substring(w[0].Length).Trim());
+					Frames(FramesAfterCommand);
+					break;
+				case "load":
+					// Opens a scene by name, as the editor does (e.g. minigame_tester).
+					Application.LoadLevel(w[1]);
 					Frames(FramesAfterCommand);
 					break;
 				case "wait":
@@ -60,16 +81,25 @@ namespace Host
 				case "flag":
 					AdventureManager m = Manager();
 					int id = int.Parse(w[1], CultureInfo.InvariantCulture);
+					// "flag ID VALUE" sets the flag first (a tester sets up a story state).
+					if (m != null && w.Length > 2)
+						m.SetFlagValue(id, int.Parse(w[2], CultureInfo.InvariantCulture));
 					reply = m == null ? "no game running" : "flag " + id + " = " + m.GetFlagValue(id);
 					break;
 				case "scene":
+					// "scene ID" goes to that scene the way a dialog's SetLocationCutscene does.
+					if (w.Length > 1 && Manager() != null && Manager().CurrentScene != null)
+					{
+						Manager().ChangeScene(int.Parse(w[1], CultureInfo.InvariantCulture));
+						Frames(FramesAfterCommand);
+					}
 					reply = Scene();
 					break;
 				case "quit":
 					Done = true;
 					break;
 				default:
-					reply = "unknown command: " + w[0] + " (click NAME, drag NAME DX DY, key KEY, wait SECONDS, flag ID, scene, quit)";
+					reply = "unknown command: " + w[0] + " (click NAME, clickat NAME DX DY, drag NAME DX DY, hold NAME SECONDS, key KEY [SECONDS], button LABEL, load SCENE, wait SECONDS, flag ID [VALUE], scene [ID], quit)";
 					break;
 				}
 			}
@@ -156,6 +186,48 @@ namespace Host
 			Vector3 p;
 			if (!Locate(name, out p))
 				return "nothing clickable named " + name;
+			EnginePlayer.SetMouse(p, true);
+			Frame();
+			EnginePlayer.SetMouse(p, false);
+			Frame();
+			Frames(FramesAfterCommand);
+			return "";
+		}
+
+		/// <summary>The mouse pressed on the object and held there for that many seconds, then released.</summary>
+		static string Hold(string name, float seconds)
+		{
+			Vector3 p;
+			if (!Locate(name, out p))
+				return "nothing clickable named " + name;
+			EnginePlayer.SetMouse(p, true);
+			Frames(Math.Max(1, (int)Math.Round(seconds / EnginePlayer.FrameTime)));
+			EnginePlayer.SetMouse(p, false);
+			Frame();
+			Frames(FramesAfterCommand);
+			return "";
+		}
+
+		/// <summary>The key held down for that many seconds, then let go.</summary>
+		static void HoldKey(KeyCode key, float seconds)
+		{
+			EnginePlayer.HoldKey(key, true);
+			Frames(Math.Max(1, (int)Math.Round(seconds / EnginePlayer.FrameTime)));
+			EnginePlayer.HoldKey(key, false);
+			Frame();
+		}
+
+		/// <summary>
+		/// A click at the named object's screen point (its collider's centre, else its position) moved
+		/// by (dx, dy) pixels: it lands on whatever collider is there, e.g. the water by a marker.
+		/// </summary>
+		static string ClickAt(string name, float dx, float dy)
+		{
+			GameObject go = GameObject.Find(name);
+			if (go == null || Camera.main == null)
+				return "nothing named " + name;
+			Vector3 p = Camera.main.WorldToScreenPoint(go.collider != null ? go.collider.bounds.center : go.transform.position);
+			p = new Vector3(p.x + dx, p.y + dy, 0);
 			EnginePlayer.SetMouse(p, true);
 			Frame();
 			EnginePlayer.SetMouse(p, false);

@@ -40,7 +40,7 @@ namespace Host
 
 			PlayMenu play = Play(root.transform, halfFade);
 			menu.menuScreens = new MenuScreen[] {
-				Main(root.transform, menu, fade2),
+				MainScreen(root.transform, menu, fade2),
 				play,
 				Options(root.transform),
 				MiniGames(root.transform, fade2),
@@ -83,7 +83,7 @@ namespace Host
 			return r;
 		}
 
-		static MainMenu Main(Transform root, Menu menu, Fade2 fade2)
+		static MainMenu MainScreen(Transform root, Menu menu, Fade2 fade2)
 		{
 			GameObject go = Screen("MainScreen", root);
 			MainMenu m = go.AddComponent<MainMenu>();
@@ -270,7 +270,7 @@ namespace Host
 			return e;
 		}
 
-		/// <summary>The social bar and its two windows (nothing in the game calls its SetUp).</summary>
+		/// <summary>The social bar and its two windows.</summary>
 		static void Social(Transform root, Menu menu, HalfFade halfFade)
 		{
 			SocialMenu s = Kit.Obj("SocialBar", root).AddComponent<SocialMenu>();

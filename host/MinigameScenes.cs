@@ -35,6 +35,17 @@ namespace Host
 			Kit.SetUpScene(scene, sceneId, cam, fade);
 			scene.IS_THIS_A_MINIGAME = true;
 			scene.minigameDescriptionSpeechId = new int[0];
+			MinigameShell.Build(scene, cam, fade);
+			// Each minigame's own objects (its file sets its description speeches).
+			switch (sceneId)
+			{
+			case 22: Scene_Zabki.Build((mainZabki)scene, cam); break;
+			case 24: Scene_Mapa.Build((Mapa)scene, cam); break;
+			case 26: Scene_Rownanie.Build((mainRownanie)scene, cam); break;
+			case 25: Scene_Riverraid.Build((mainRiverraid)scene, cam); break;
+			case 27: Scene_Pompka.Build((Pompki)scene, cam); break;
+			}
+			scene.playSpeechOnEnter = scene.minigameDescriptionSpeechId.Length > 0;
 		}
 
 		public static void BuildTester(string[] minigameFiles)

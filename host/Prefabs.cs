@@ -11,6 +11,7 @@ namespace Host
 		{
 			EnginePlayer.RegisterPrefab("Prefabs/_PCMAC_kursor", Cursor);
 			EnginePlayer.RegisterPrefab("UI/Subtitles", Subtitles);
+			AdventureActors.RegisterAll();
 		}
 
 		/// <summary>MouseCursor with its arrow, and the legs and oar marks that play once.</summary>

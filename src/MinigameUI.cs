@@ -157,7 +157,7 @@ public class MinigameUI : MonoBehaviour
         ext = Buttons[0].renderer.bounds.extents;
         // Buttons[0] goes to the bottom-left corner, shifted right by half its width.
         v.x = ext.x + v.x;
-        v_.z = Buttons[0].transform.localPosition.z;
+        v.z = Buttons[0].transform.localPosition.z;
         Buttons[0].transform.localPosition = v;
 
         // initialize animation end point

@@ -39,6 +39,7 @@ public class SocialMenu : MonoBehaviour
 	// Use this for initialization
 	void Start ()
 	{
+		SetUp();
 	}
 	
 	//--------- set up menu and button positions

@@ -57,6 +57,7 @@ namespace UnityEngine
 			s_BuildingPrefab = 0;
 			Coroutines.Clear();
 			Resources.Clear();
+			NavMesh.ClearAreas();
 			Time.Reset();
 			Input.Reset();
 			Application.s_LoadedLevelName = "";
@@ -64,6 +65,7 @@ namespace UnityEngine
 			QuitCalled = false;
 			OpenedUrls.Clear();
 			LogLines.Clear();
+			GUI.s_PressedLabel = null;
 			Application.RegisterLogCallback(null);
 			PlayerPrefs.Load();
 		}
@@ -94,6 +96,26 @@ namespace UnityEngine
 			Input.QueueKey(key);
 		}
 
+		// Marks an area of the navigation mesh with a layer mask (as a scene's baked mesh does, e.g.
+		// an exit area); agents on it report that mask. Cleared by the next level load.
+		public static void MarkNavMeshArea(Bounds area, int mask)
+		{
+			NavMesh.AddArea(area, mask);
+		}
+
+		// Holds a key down from the next frame (GetKeyDown on the first, GetKey on each) until released (GetKeyUp).
+		public static void HoldKey(KeyCode key, bool held)
+		{
+			Input.HoldKey(key, held);
+		}
+
+		// A click on the GUI button with that text: the next frame calls every OnGUI once, and the
+		// GUI/GUILayout button drawn with that text returns true (a warning is logged if none is).
+		public static void PressButton(string label)
+		{
+			GUI.s_PressedLabel = label;
+		}
+
 		// One frame.
 		public static void Step()
 		{
@@ -116,6 +138,7 @@ namespace UnityEngine
 				float dt = Time.s_DeltaTime;
 				Time.s_DeltaTime = Time.fixedDeltaTime;
 				CallAll("FixedUpdate");
+				Physics.Simulate(Time.fixedDeltaTime);
 				Coroutines.Resume(Coroutines.Wait.Fixed);
 				Time.s_DeltaTime = dt;
 			}
@@ -143,6 +166,13 @@ namespace UnityEngine
 				}
 			}
 			CallAll("LateUpdate");
+			if (GUI.s_PressedLabel != null)
+			{
+				CallAll("OnGUI");
+				if (GUI.s_PressedLabel != null)
+					Debug.LogWarning("No GUI button labelled '" + GUI.s_PressedLabel + "'");
+				GUI.s_PressedLabel = null;
+			}
 			Coroutines.Resume(Coroutines.Wait.EndOfFrame);
 
 			foreach (Object o in s_PendingDestroy.ToArray())
@@ -204,6 +234,7 @@ namespace UnityEngine
 				if (!o.m_Destroyed)
 					DestroyNow(o);
 			s_PendingDestroy.Clear();
+			NavMesh.ClearAreas();
 			Application.s_LoadedLevelName = name;
 			Application.s_LoadedLevel = s_SceneOrder.IndexOf(name);
 			Time.s_TimeSinceLevelLoad = 0f;

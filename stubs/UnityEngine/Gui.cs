@@ -1,4 +1,5 @@
-// Stand-in for the game engine (UnityEngine): immediate-mode GUI and GUIText. Nothing is drawn; buttons are never pressed.
+// Stand-in for the game engine (UnityEngine): immediate-mode GUI and GUIText. Nothing is drawn; a button returns true
+// only in the OnGUI pass that EnginePlayer.PressButton asks for, when it has that text.
 namespace UnityEngine
 {
 	public sealed class GUILayoutOption
@@ -43,8 +44,19 @@ namespace UnityEngine
 
 		public static void Label(Rect position, string text) { }
 		public static void Box(Rect position, string text) { }
-		public static bool Button(Rect position, string text) { return false; }
+		public static bool Button(Rect position, string text) { return Pressed(text); }
 		public static void DrawTexture(Rect position, Texture image) { }
+
+		// The text of the button the pending click is on (EnginePlayer.PressButton); one button takes it.
+		internal static string s_PressedLabel;
+
+		internal static bool Pressed(string text)
+		{
+			if (s_PressedLabel == null || s_PressedLabel != text)
+				return false;
+			s_PressedLabel = null;
+			return true;
+		}
 	}
 
 	public class GUILayout
@@ -63,7 +75,7 @@ namespace UnityEngine
 		public static Vector2 BeginScrollView(Vector2 scrollPosition, params GUILayoutOption[] options) { return scrollPosition; }
 		public static void EndScrollView() { }
 		public static void Label(string text, params GUILayoutOption[] options) { }
-		public static bool Button(string text, params GUILayoutOption[] options) { return false; }
+		public static bool Button(string text, params GUILayoutOption[] options) { return GUI.Pressed(text); }
 		public static bool Toggle(bool value, string text, params GUILayoutOption[] options) { return value; }
 		public static string TextField(string text, params GUILayoutOption[] options) { return text; }
 		public static void Space(float pixels) { }

@@ -68,12 +68,31 @@ namespace UnityEngine
 
 		internal static void QueueKey(KeyCode key) { s_KeyQueue.Add(key); }
 
+		// Keys the host holds down over many frames (EnginePlayer.HoldKey).
+		static HashSet<KeyCode> s_KeysHeldByHost = new HashSet<KeyCode>();
+
+		internal static void HoldKey(KeyCode key, bool held)
+		{
+			if (held)
+				s_KeysHeldByHost.Add(key);
+			else
+				s_KeysHeldByHost.Remove(key);
+		}
+
 		// One queued mouse state and the keys pressed since the last frame become this frame's input.
 		internal static void BeginFrame()
 		{
-			s_KeysUp = s_KeysHeld;
+			HashSet<KeyCode> before = s_KeysHeld;
 			s_KeysDown = new HashSet<KeyCode>(s_KeyQueue);
 			s_KeysHeld = new HashSet<KeyCode>(s_KeyQueue);
+			foreach (KeyCode k in s_KeysHeldByHost)
+			{
+				s_KeysHeld.Add(k);
+				if (!before.Contains(k))
+					s_KeysDown.Add(k);
+			}
+			before.ExceptWith(s_KeysHeldByHost);
+			s_KeysUp = before;
 			s_KeyQueue.Clear();
 			s_ButtonDown = false;
 			s_ButtonUp = false;
@@ -93,6 +112,7 @@ namespace UnityEngine
 		{
 			s_MouseQueue.Clear();
 			s_KeyQueue.Clear();
+			s_KeysHeldByHost.Clear();
 			s_KeysDown.Clear();
 			s_KeysHeld.Clear();
 			s_KeysUp.Clear();

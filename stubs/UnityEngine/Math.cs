@@ -371,6 +371,12 @@ namespace UnityEngine
 			return p.x >= lo.x && p.x <= hi.x && p.y >= lo.y && p.y <= hi.y && p.z >= lo.z && p.z <= hi.z;
 		}
 
+		public bool Intersects(Bounds bounds)
+		{
+			Vector3 lo = min, hi = max, blo = bounds.min, bhi = bounds.max;
+			return lo.x <= bhi.x && hi.x >= blo.x && lo.y <= bhi.y && hi.y >= blo.y && lo.z <= bhi.z && hi.z >= blo.z;
+		}
+
 		public void Encapsulate(Vector3 point) { SetMinMax(Vector3.Min(min, point), Vector3.Max(max, point)); }
 
 		public void Encapsulate(Bounds bounds)

@@ -50,6 +50,36 @@ namespace UnityEngine
 
 		static List<string> s_Layers = new List<string> { "Default", "Not Walkable", "Jump" };
 
+		// Areas a scene marks with a layer of its own, as a baked mesh holds them: boxes (height
+		// ignored) and their layer masks; the rest of the mesh is layer 0, mask 1. A level load
+		// clears them.
+		static List<Bounds> s_AreaBounds = new List<Bounds>();
+		static List<int> s_AreaMasks = new List<int>();
+
+		internal static void AddArea(Bounds area, int mask)
+		{
+			s_AreaBounds.Add(area);
+			s_AreaMasks.Add(mask);
+		}
+
+		internal static void ClearAreas()
+		{
+			s_AreaBounds.Clear();
+			s_AreaMasks.Clear();
+		}
+
+		// The mask of the last marked area holding the point, else 1.
+		internal static int MaskAt(Vector3 p)
+		{
+			for (int i = s_AreaBounds.Count - 1; i >= 0; i--)
+			{
+				Bounds b = s_AreaBounds[i];
+				if (p.x >= b.min.x && p.x <= b.max.x && p.z >= b.min.z && p.z <= b.max.z)
+					return s_AreaMasks[i];
+			}
+			return 1;
+		}
+
 		// The built-in layers, then each other name gets the next free index on first use.
 		public static int GetNavMeshLayerFromName(string layerName)
 		{
@@ -118,7 +148,8 @@ namespace UnityEngine
 
 		public Vector3 nextPosition
 		{
-			get { return m_HasNext ? m_NextPosition : transform.position; }
+			// With updatePosition the agent follows its transform, so a moved transform is a teleport.
+			get { return m_HasNext && !updatePosition ? m_NextPosition : transform.position; }
 			set
 			{
 				m_NextPosition = value;
@@ -195,7 +226,7 @@ namespace UnityEngine
 			return true;
 		}
 
-		// The point maxDistance along the path (the whole path is on layer 0, mask 1); true when the path ends before it.
+		// The point maxDistance along the path and the mask of the area there; true when the path ends before it.
 		public bool SamplePathPosition(int passableMask, float maxDistance, out NavMeshHit hit)
 		{
 			hit = new NavMeshHit();
@@ -204,7 +235,7 @@ namespace UnityEngine
 			float d = Vector3.Distance(from, to);
 			hit.m_Position = Vector3.MoveTowards(from, to, maxDistance);
 			hit.m_Distance = Math.Min(d, maxDistance);
-			hit.m_Mask = 1;
+			hit.m_Mask = NavMesh.MaskAt(hit.m_Position);
 			hit.m_Hit = d <= maxDistance;
 			return d <= maxDistance;
 		}
@@ -230,11 +261,11 @@ namespace UnityEngine
 			Vector3 to = m_Destination;
 			to.y = pos.y;
 			float remaining = Vector3.Distance(pos, m_Destination);
+			// Within the stopping distance the agent has arrived and its path is done.
 			if (remaining <= Math.Max(stoppingDistance, 1e-4f))
 			{
 				m_Velocity = Vector3.zero;
-				if (stoppingDistance <= 0f)
-					m_HasPath = false;
+				m_HasPath = false;
 				return;
 			}
 			Vector3 next = Vector3.MoveTowards(pos, m_Destination, speed * dt);

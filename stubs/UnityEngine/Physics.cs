@@ -122,6 +122,10 @@ namespace UnityEngine
 				velocity += force / mass;
 			else if (mode == ForceMode.VelocityChange)
 				velocity += force;
+			else if (mode == ForceMode.Force)
+				velocity += force * (Time.fixedDeltaTime / mass);
+			else
+				velocity += force * Time.fixedDeltaTime;
 		}
 
 		public void AddForce(Vector3 force) { AddForce(force, ForceMode.Force); }
@@ -204,6 +208,80 @@ namespace UnityEngine
 				b.Encapsulate(t.TransformPoint(corner));
 			}
 			return b;
+		}
+
+		// Trigger pairs overlapping after the last physics step.
+		static HashSet<KeyValuePair<Collider, Collider>> s_TriggerPairs = new HashSet<KeyValuePair<Collider, Collider>>();
+
+		// One physics step, after FixedUpdate: non-kinematic rigidbodies move by their velocity (gravity
+		// and drag applied), then a trigger collider and another collider, one of them with a rigidbody,
+		// whose world boxes overlap get OnTriggerEnter/Stay/Exit on both objects (and the rigidbodies'
+		// objects). No collision response: solid colliders pass through each other.
+		internal static void Simulate(float dt)
+		{
+			List<Collider> all = new List<Collider>();
+			foreach (GameObject go in EnginePlayer.SceneObjects())
+			{
+				if (!go.activeInHierarchy)
+					continue;
+				foreach (Component comp in go.m_Components.ToArray())
+				{
+					Rigidbody rb = comp as Rigidbody;
+					if ((object)rb != null && !rb.isKinematic && !rb.m_Destroyed)
+					{
+						if (rb.useGravity)
+							rb.velocity += gravity * dt;
+						rb.velocity *= Mathf.Clamp01(1f - rb.drag * dt);
+						rb.transform.position += rb.velocity * dt;
+					}
+					Collider c = comp as Collider;
+					if ((object)c != null && c.enabled && !c.m_Destroyed)
+						all.Add(c);
+				}
+			}
+			HashSet<KeyValuePair<Collider, Collider>> now = new HashSet<KeyValuePair<Collider, Collider>>();
+			for (int i = 0; i < all.Count; i++)
+			{
+				Rigidbody ra = all[i].attachedRigidbody;
+				for (int j = i + 1; j < all.Count; j++)
+				{
+					Collider a = all[i], b = all[j];
+					if (!a.isTrigger && !b.isTrigger)
+						continue;
+					Rigidbody rbb = b.attachedRigidbody;
+					if (((object)ra == null && (object)rbb == null) || ((object)ra != null && (object)ra == (object)rbb))
+						continue;
+					if (a.bounds.Intersects(b.bounds))
+						now.Add(new KeyValuePair<Collider, Collider>(a, b));
+				}
+			}
+			foreach (KeyValuePair<Collider, Collider> p in now)
+				SendTrigger(p, s_TriggerPairs.Contains(p) ? "OnTriggerStay" : "OnTriggerEnter");
+			foreach (KeyValuePair<Collider, Collider> p in s_TriggerPairs)
+				if (!now.Contains(p) && Live(p.Key) && Live(p.Value))
+					SendTrigger(p, "OnTriggerExit");
+			s_TriggerPairs = now;
+		}
+
+		static bool Live(Collider c)
+		{
+			return !c.m_Destroyed && c.enabled && c.gameObject.activeInHierarchy;
+		}
+
+		static void SendTrigger(KeyValuePair<Collider, Collider> p, string message)
+		{
+			SendTrigger(p.Key, p.Value, message);
+			SendTrigger(p.Value, p.Key, message);
+		}
+
+		static void SendTrigger(Collider self, Collider other, string message)
+		{
+			if (!Live(self) || !Live(other))
+				return;
+			self.gameObject.SendMessage(message, other, SendMessageOptions.DontRequireReceiver);
+			Rigidbody rb = self.attachedRigidbody;
+			if ((object)rb != null && (object)rb.gameObject != (object)self.gameObject)
+				rb.gameObject.SendMessage(message, other, SendMessageOptions.DontRequireReceiver);
 		}
 
 		internal static RaycastHit MakeHit(Collider c, Ray ray, float distance)

@@ -256,7 +256,57 @@ namespace UnityEngine
 			return true;
 		}
 
-		public byte[] EncodeToPNG() { return (byte[])m_Data.Clone(); }
+		// A loaded image encodes as itself; otherwise (e.g. a screenshot, nothing being drawn) a blank
+		// black PNG of the texture's size.
+		public byte[] EncodeToPNG() { return m_Data.Length > 0 ? (byte[])m_Data.Clone() : BlankPng(m_Width, m_Height); }
+
+		static byte[] BlankPng(int width, int height)
+		{
+			System.IO.MemoryStream pixels = new System.IO.MemoryStream();
+			using (System.IO.Compression.ZLibStream z = new System.IO.Compression.ZLibStream(pixels, System.IO.Compression.CompressionLevel.Fastest, true))
+			{
+				byte[] row = new byte[1 + width * 3];
+				for (int y = 0; y < height; y++)
+					z.Write(row, 0, row.Length);
+			}
+			byte[] header = new byte[13];
+			BigEndian(header, 0, width);
+			BigEndian(header, 4, height);
+			header[8] = 8;
+			header[9] = 2;
+			System.IO.MemoryStream png = new System.IO.MemoryStream();
+			png.Write(new byte[] { 137, 80, 78, 71, 13, 10, 26, 10 }, 0, 8);
+			PngChunk(png, "IHDR", header);
+			PngChunk(png, "IDAT", pixels.ToArray());
+			PngChunk(png, "IEND", new byte[0]);
+			return png.ToArray();
+		}
+
+		static void BigEndian(byte[] b, int at, int v)
+		{
+			b[at] = (byte)(v >> 24);
+			b[at + 1] = (byte)(v >> 16);
+			b[at + 2] = (byte)(v >> 8);
+			b[at + 3] = (byte)v;
+		}
+
+		static void PngChunk(System.IO.Stream s, string type, byte[] data)
+		{
+			byte[] b = new byte[12 + data.Length];
+			BigEndian(b, 0, data.Length);
+			for (int i = 0; i < 4; i++)
+				b[4 + i] = (byte)type[i];
+			Array.Copy(data, 0, b, 8, data.Length);
+			uint crc = 0xFFFFFFFF;
+			for (int i = 4; i < 8 + data.Length; i++)
+			{
+				crc ^= b[i];
+				for (int k = 0; k < 8; k++)
+					crc = (crc & 1) != 0 ? 0xEDB88320 ^ (crc >> 1) : crc >> 1;
+			}
+			BigEndian(b, 8 + data.Length, (int)~crc);
+			s.Write(b, 0, b.Length);
+		}
 
 		public void Apply() { }
 		public void Apply(bool updateMipmaps) { }

@@ -1,0 +1,156 @@
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// Jobs 13-27: the story scenes, played from a new game in slot "Motyl" (slot 2). Only scenes 30
+/// (intro), 2 (ciocia) and 11 (wydra) have dialogs in this build; a tester reaches 2 and 11 with the
+/// host's "scene ID", as a dialog's SetLocationCutscene would.
+/// </summary>
+public class AdventureTests
+{
+	/// <summary>A new game, then the given story scene, faded in with its bar shown.</summary>
+	static void NewGameIn(int sceneId, params string[] before)
+	{
+		Play.Start();
+		Play.Do("click Play", "wait 1.5", "click Motyl", "wait 2");
+		Play.Do(before);
+		// Coming from the intro the bar shows 4.5 s after the fade-in.
+		Play.Do("scene " + sceneId, "wait 6.5");
+	}
+
+	static AdventureNPC Hero
+	{
+		get { return Play.Game.Hero; }
+	}
+
+	static CutsceneManager Cutscenes
+	{
+		get { return CutsceneManager.Instance; }
+	}
+
+	static float Distance(Vector3 a, string marker)
+	{
+		Vector3 b = GameObject.Find(marker).transform.position;
+		return new Vector2(a.x - b.x, a.z - b.z).magnitude;
+	}
+
+	/// <summary>The location a slot's save file holds (after its signature, version and time).</summary>
+	static int SavedLocation(int slot)
+	{
+		return System.BitConverter.ToInt32(File.ReadAllBytes(Play.SaveFile(slot)), 16);
+	}
+
+	static bool Speaking(string clip)
+	{
+		return Object.FindObjectsOfType(typeof(SoundPlayer)).Cast<SoundPlayer>()
+			.Any(p => p.isPlaying() && p.audio.clip != null && p.audio.clip.name == clip);
+	}
+
+	[Fact]
+	public void Job13_IntroPlaysItsDialogAndSkipGoesToScene1()
+	{
+		Play.Start();
+		Play.NewGame("Motyl");
+		Play.Do("wait 1");
+		Assert.Equal("00_intro", Application.loadedLevelName);
+		Assert.True(Cutscenes.IsCutscenePlaying(364));
+		Play.Do("click IntroTlo", "click IntroPomin", "wait 2.5");
+		Assert.Equal("01intro", Application.loadedLevelName);
+		Assert.Equal(1, Play.Flag(5));
+		Assert.Equal(30, Play.Flag(6));
+	}
+
+	[Fact]
+	public void Job14_EnteringByExit1WalksInSavesAndShowsTheBar()
+	{
+		NewGameIn(2, "flag 7 1");
+		BaseAdventureScene scene = Play.Game.CurrentScene;
+		Assert.Equal("02ciocia", Application.loadedLevelName);
+		Assert.NotNull(Play.Game.FindItem<AdventureNPC>(3));
+		Assert.NotNull(Play.Game.FindItem<AdventureObject>(42));
+		Assert.NotNull(Cutscenes.FindCutscene(113));
+		Assert.True(Distance(Hero.transform.position, "WYWE1_talk") < 1.5f);
+		Assert.Equal(0, Play.Flag(7));
+		Assert.Equal(2, SavedLocation(2));
+		Assert.Equal(AdventureUI.AdventureUIState.shown, scene.adventureUI.currentUIState);
+		Assert.Same(scene.inGameCameraData, TraceCollider.Instance.cameras);
+	}
+
+	[Fact]
+	public void Job15_ClickingTheGroundWalksAndADoubleClickRuns()
+	{
+		NewGameIn(2);
+		Play.Do("click Sciezka2");
+		Assert.True(Hero.navAgent.hasPath);
+		// ScaleNPC's 0.8 times the walk clip's 12 caps the agent's speed.
+		Assert.Equal(9.6f, Hero.navAgent.speed, 3);
+		Play.Do("wait 1.5");
+		Assert.True(Distance(Hero.transform.position, "WYWE4_talk") < 5.5f);
+		Assert.True(Distance(Hero.transform.position, "WYWE2_talk") < 6.5f);
+		Play.Do("click Sciezka1", "click Sciezka1");
+		Assert.Equal(14.4f, Hero.navAgent.speed, 3);
+		Play.Do("wait 2");
+		Assert.True(Hero.transform.position.x < -9f);
+	}
+
+	[Fact]
+	public void Job16_ClickingTheAuntWalksToHerAndHerDialogPlays()
+	{
+		NewGameIn(2);
+		Play.Do("click CHCH_skin", "wait 2.5");
+		Assert.True(Distance(Hero.transform.position, "CHCH_talk") < 1.5f);
+		Assert.True(Cutscenes.IsCutscenePlaying(113));
+		Assert.True(Speaking("Speech/30"));
+		Play.Do("wait 6");
+		Assert.False(Cutscenes.IsCutscenePlaying(113));
+		Assert.Equal(1, Play.Flag(9));
+		Assert.Equal(5, Play.Flag(17));
+		Assert.Contains(42, Play.Game.Inventory);
+	}
+
+	[Fact]
+	public void Job17_DotsSkipALineAndAClickBreaksTheWalkToAnExit()
+	{
+		// Dialog skip is an option, locked until the game is finished (or the flowers are tapped).
+		Play.Start();
+		Play.Do("click Kwiat1", "click Kwiat2", "click Kwiat3", "wait 0.5", "click Options", "wait 1.2", "click DialogSkip",
+			"click OptionsBack", "wait 1.2", "click Play", "wait 1.5", "click Motyl", "wait 2", "scene 2", "wait 6.5");
+		Play.Do("click CHCH_skin", "wait 2.5");
+		RootCutscene dialog = Cutscenes.FindCutscene(113);
+		Assert.True(Play.Game.CurrentScene.adventureUI.dotsActive);
+		Assert.True(dialog.FindCutscene(1).IsPlaying);
+		Play.Do("click Kropki");
+		Assert.False(dialog.FindCutscene(1).IsPlaying);
+		Assert.True(dialog.FindCutscene(2).IsPlaying);
+
+		Play.Do("wait 8", "click WYWE1", "wait 1.9");
+		Assert.True(Cutscenes.IsCutscenePlaying(233));
+		Play.Do("click Sciezka2", "wait 2");
+		Assert.False(Cutscenes.IsCutscenePlaying(233));
+		Assert.Equal("02ciocia", Application.loadedLevelName);
+		Assert.True(Hero.transform.position.x > 0);
+	}
+
+	[Fact]
+	public void Job18_WalkingIntoTheTriggerPlaysItsRemark()
+	{
+		NewGameIn(11);
+		Play.Do("click Sciezka2", "wait 1");
+		Assert.True(Cutscenes.IsCutscenePlaying(381));
+		Assert.False(Hero.navAgent.hasPath);
+		Assert.True(GameObject.Find("WyzwalaczSok").collider.bounds.Contains(Hero.transform.position));
+	}
+
+	[Fact]
+	public void Job20_AnExitWalksOutAndLoadsTheNextScene()
+	{
+		NewGameIn(2);
+		Play.Do("click WYWE1", "wait 4");
+		Assert.Equal("01intro", Application.loadedLevelName);
+		Assert.Equal(1, Play.Flag(5));
+		Assert.Equal(2, Play.Flag(6));
+		Assert.Equal(1, Play.Flag(7));
+	}
+}
