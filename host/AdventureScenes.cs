@@ -5,8 +5,8 @@ namespace Host
 {
 	/// <summary>
 	/// Story scenes (ids 1-21, 29, 30; file names from the data asset), as their scene files held
-	/// them: a ground of 40 x 30 units (x -20..20, z 0..30) seen from above by the main camera under
-	/// "/CameraPlane" (Camera2D with the background as its plane), the CutsceneManager, the
+	/// them: a ground of 40 x 30 units (x -20..20, z 0..30) seen from 45 degrees above by the main
+	/// camera under "/CameraPlane" (Camera2D with the background as its plane), the CutsceneManager, the
 	/// TraceCollider, the fade, the scene script with its camera data and interface (AdventureHud),
 	/// two walk areas (the left and right halves of the front, on the Path layer), the markers the
 	/// dialogs and the data name, and an object for every scene item of the data: non-hero actors
@@ -27,12 +27,14 @@ namespace Host
 		{
 			AdventureAsset asset = Resources.Load("adventure", typeof(AdventureAsset)) as AdventureAsset;
 
+			// Tilted 45 degrees, the camera 50 above the ground looks at the ground's middle (z 15).
 			GameObject plane = new GameObject("CameraPlane");
-			plane.transform.position = new Vector3(0, 50, 0);
-			plane.transform.rotation = Quaternion.Euler(90, 0, 0);
+			plane.transform.rotation = Quaternion.Euler(45, 0, 0);
+			plane.transform.position = new Vector3(0, 50, -35) - plane.transform.rotation * new Vector3(0, 15, 0);
 			GameObject camGo = Kit.Obj("Main Camera", plane.transform, typeof(Camera));
 			camGo.tag = "MainCamera";
 			camGo.transform.localPosition = new Vector3(0, 15, 0);
+			camGo.transform.localRotation = Quaternion.identity;
 			Camera cam = camGo.camera;
 			cam.orthographic = true;
 			cam.orthographicSize = Camera2D.CameraOrthoSize;
@@ -41,6 +43,7 @@ namespace Host
 			cam2d.CameraParent = plane.transform;
 			GameObject background = Kit.Obj("Tlo", plane.transform, typeof(MeshRenderer));
 			background.transform.localPosition = new Vector3(0, 15, 50);
+			background.transform.localRotation = Quaternion.identity;
 			background.renderer.size = new Vector3(40, 30, 0.1f);
 			Camera2D.CameraPlane backPlane = new Camera2D.CameraPlane();
 			backPlane.plane = background.transform;
@@ -110,8 +113,8 @@ namespace Host
 			Marker("SRODEK", 0, 15);
 			Marker("PRO_start3", 15, 15);
 			Marker("KAMIZ_talk", -4, 16);
-			Exit(1, -19, 10, -14, 10, new Vector3(3, 4, 10));
-			Exit(2, 19, 10, 14, 10, new Vector3(3, 4, 10));
+			Exit(1, -19, 10, -11, 10, new Vector3(3, 4, 10));
+			Exit(2, 19, 10, 11, 10, new Vector3(3, 4, 10));
 			Exit(3, -10, 0.5f, -10, 5, new Vector3(6, 4, 2));
 			Exit(4, 10, 0.5f, 10, 5, new Vector3(6, 4, 2));
 		}

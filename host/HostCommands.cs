@@ -66,8 +66,19 @@ namespace Host
 					reply = Hold(w[1], Number(w[2]));
 					break;
 				case "button":
-					// A GUI button (OnGUI) by its text, e.g. the minigame tester's list.
-					EnginePlayer.PressButton(line.Trim().Substring(w[0].Length).Trim());
+					// A GUI button (OnGUI) by its text, e.g. the minigame tester's list; "LABEL #2": the second drawn with it.
+					System.Text.RegularExpressions.Match nth = System.Text.RegularExpressions.Regex.Match(line.Trim().Substring(w[0].Length).Trim(), @"^(.*?)(?: #(\d+))?$");
+					EnginePlayer.PressButton(nth.Groups[1].Value, nth.Groups[2].Success ? int.Parse(nth.Groups[2].Value) : 1);
+					Frames(FramesAfterCommand);
+					break;
+				case "debug":
+					// A developer script dropped into the scene (host/DebugTools.cs).
+					reply = DebugTools.Run(w);
+					Frames(FramesAfterCommand);
+					break;
+				case "minigame":
+					// What a story dialog's "Run MG" step does (host/MinigameStory.cs).
+					reply = MinigameStory.Run(w);
 					Frames(FramesAfterCommand);
 					break;
 				case "load":
@@ -99,7 +110,7 @@ namespace Host
 					Done = true;
 					break;
 				default:
-					reply = "unknown command: " + w[0] + " (click NAME, clickat NAME DX DY, drag NAME DX DY, hold NAME SECONDS, key KEY [SECONDS], button LABEL, load SCENE, wait SECONDS, flag ID [VALUE], scene [ID], quit)";
+					reply = "unknown command: " + w[0] + " (click NAME, clickat NAME DX DY, drag NAME DX DY, hold NAME SECONDS, key KEY [SECONDS], button LABEL [#N], debug [NAME [OBJECT]], load SCENE, minigame ID SUCCESS FAIL BACK [BACKFAIL], wait SECONDS, flag ID [VALUE], scene [ID], quit)";
 					break;
 				}
 			}

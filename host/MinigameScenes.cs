@@ -40,9 +40,11 @@ namespace Host
 			switch (sceneId)
 			{
 			case 22: Scene_Zabki.Build((mainZabki)scene, cam); break;
+			case 23: Scene_Orzechy.Build((mainOrzechy)scene, cam); break;
 			case 24: Scene_Mapa.Build((Mapa)scene, cam); break;
 			case 26: Scene_Rownanie.Build((mainRownanie)scene, cam); break;
 			case 25: Scene_Riverraid.Build((mainRiverraid)scene, cam); break;
+			case 28: Scene_Kaczki.Build((mainKaczki)scene, cam); break;
 			case 27: Scene_Pompka.Build((Pompki)scene, cam); break;
 			}
 			scene.playSpeechOnEnter = scene.minigameDescriptionSpeechId.Length > 0;

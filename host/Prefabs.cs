@@ -12,6 +12,7 @@ namespace Host
 			EnginePlayer.RegisterPrefab("Prefabs/_PCMAC_kursor", Cursor);
 			EnginePlayer.RegisterPrefab("UI/Subtitles", Subtitles);
 			AdventureActors.RegisterAll();
+			EnginePlayer.RegisterPrefab(Scene_Kaczki.HeroSkin, Scene_Kaczki.Hero);
 		}
 
 		/// <summary>MouseCursor with its arrow, and the legs and oar marks that play once.</summary>

@@ -9,9 +9,10 @@ namespace Host
 	/// kayak (a Rigidbody the script pushes, with the Kolizje collider as a child) starts at the
 	/// bottom. Checkpoints "check1".."check3" cross the river; reaching check3 wins. A log (tag "33")
 	/// lies in mid-stream between check2 and check3, so the kayak has to be steered past it: hold
-	/// the on-screen "lewo"/"prawo" buttons (or the arrow keys). Crabs, the catfish, slow water and
-	/// sand lie along the banks. Art is placeholder: clips have lengths, the paddle tips dip in the
-	/// "walk" clip so the splashes sound.
+	/// the on-screen "lewo"/"prawo" buttons (or the arrow keys). A hit on a bank, a log or a crab's
+	/// claws starts again at the last checkpoint (the scene hides the bar's Restart button itself).
+	/// Crabs, the catfish, slow water and sand lie along the banks. Art is placeholder: clips have
+	/// lengths, the paddle tips dip in the "walk" clip so the splashes sound.
 	/// </summary>
 	public static class Scene_Riverraid
 	{
@@ -63,7 +64,6 @@ namespace Host
 				Log("kloda3", rzeka.transform, "55", new Vector3(32.5f, 12f), new Vector3(4f, 2f)),
 				Log("kloda4", rzeka.transform, "66", new Vector3(13f, 6f), new Vector3(4f, 2f))
 			};
-			scene.obiekt = new List<GameObject>(kloda);
 
 			// The kayak: the Rigidbody turned so its forward (local z) points up the river.
 			GameObject kajak = Kit.Animated("kajak", null,

@@ -1237,6 +1237,8 @@ public class AdventureNPC : BaseAdventureItem
         {
             UpdateColor();
         }
+
+        UpdateMouth();
     }
 
 	private MoveTarget[] points;

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Debug zoom toggle. Each press of key 1 swaps the start and end sizes and lerps between them at
+/// Debug zoom toggle. Each press of key 1 (or key 2) swaps the start and end sizes and lerps between them at
 /// speed per second.
 /// </summary>
 public class CameraZoom : MonoBehaviour
@@ -65,10 +65,10 @@ public class CameraZoom : MonoBehaviour
 			}
 			
 		} else {
-			// Both branches test the same key, so only StartZoom is ever reached.
+			// Key 2 zooms through StartZoomPre.
 			if(Input.GetKeyDown(KeyCode.Alpha1)) {
 				StartZoom();
-			} else if(Input.GetKeyDown(KeyCode.Alpha1)) {
+			} else if(Input.GetKeyDown(KeyCode.Alpha2)) {
 				StartZoomPre();
 			}
 		}

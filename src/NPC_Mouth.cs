@@ -93,12 +93,7 @@ public class NPC_Mouth : Cutscene
 	{
 		if(IsPlaying)
 		{
-			if(mouthStarted && npc.IsPlayingMouth())
-			{
-				// The npc's own routine sets the mouth pose for the time passed.
-				npc.SendMessage("UpdateMouth");
-			}
-			else if(!SyncAttached)
+			if(!(mouthStarted && npc.IsPlayingMouth()) && !SyncAttached)
 			{
 				// Nothing to wait for: the step ends with the mouth.
 				IsPlaying = false;

@@ -170,6 +170,7 @@ public class mainKaczki : BaseAdventureScene {
 				minigameUI.ShowUI();
 				LifeDown();
 				restart = false;
+				kolizje.rakKolizja = false;
 				StartCoroutine(SetLayerNextFrame2());
 			}
 			if(restart) {

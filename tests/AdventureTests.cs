@@ -87,22 +87,23 @@ public class AdventureTests
 		// ScaleNPC's 0.8 times the walk clip's 12 caps the agent's speed.
 		Assert.Equal(9.6f, Hero.navAgent.speed, 3);
 		Play.Do("wait 1.5");
-		Assert.True(Distance(Hero.transform.position, "WYWE4_talk") < 5.5f);
-		Assert.True(Distance(Hero.transform.position, "WYWE2_talk") < 6.5f);
+		// The click hits the walk area's middle.
+		Assert.True(Vector3.Distance(new Vector3(10, 0, 10), Hero.transform.position) < 0.2f);
 		Play.Do("click Sciezka1", "click Sciezka1");
 		Assert.Equal(14.4f, Hero.navAgent.speed, 3);
-		Play.Do("wait 2");
-		Assert.True(Hero.transform.position.x < -9f);
+		Play.Do("wait 1.5");
+		Assert.True(Vector3.Distance(new Vector3(-10, 0, 10), Hero.transform.position) < 0.2f);
 	}
 
 	[Fact]
 	public void Job16_ClickingTheAuntWalksToHerAndHerDialogPlays()
 	{
 		NewGameIn(2);
-		Play.Do("click CHCH_skin", "wait 2.5");
+		// The hero walks to the aunt's talk point, turns to her, and after half a second she speaks.
+		Play.Do("click CHCH_skin", "wait 3.25");
 		Assert.True(Distance(Hero.transform.position, "CHCH_talk") < 1.5f);
 		Assert.True(Cutscenes.IsCutscenePlaying(113));
-		Assert.True(Speaking("Speech/30"));
+		Assert.True(Speaking("30"));
 		Play.Do("wait 6");
 		Assert.False(Cutscenes.IsCutscenePlaying(113));
 		Assert.Equal(1, Play.Flag(9));
@@ -117,7 +118,7 @@ public class AdventureTests
 		Play.Start();
 		Play.Do("click Kwiat1", "click Kwiat2", "click Kwiat3", "wait 0.5", "click Options", "wait 1.2", "click DialogSkip",
 			"click OptionsBack", "wait 1.2", "click Play", "wait 1.5", "click Motyl", "wait 2", "scene 2", "wait 6.5");
-		Play.Do("click CHCH_skin", "wait 2.5");
+		Play.Do("click CHCH_skin", "wait 3.25");
 		RootCutscene dialog = Cutscenes.FindCutscene(113);
 		Assert.True(Play.Game.CurrentScene.adventureUI.dotsActive);
 		Assert.True(dialog.FindCutscene(1).IsPlaying);
@@ -125,7 +126,8 @@ public class AdventureTests
 		Assert.False(dialog.FindCutscene(1).IsPlaying);
 		Assert.True(dialog.FindCutscene(2).IsPlaying);
 
-		Play.Do("wait 8", "click WYWE1", "wait 1.9");
+		// The exit is a breakable walk: a click on the ground stops it before the exit area.
+		Play.Do("wait 8", "click WYWE1", "wait 2.25");
 		Assert.True(Cutscenes.IsCutscenePlaying(233));
 		Play.Do("click Sciezka2", "wait 2");
 		Assert.False(Cutscenes.IsCutscenePlaying(233));
@@ -152,5 +154,124 @@ public class AdventureTests
 		Assert.Equal(1, Play.Flag(5));
 		Assert.Equal(2, Play.Flag(6));
 		Assert.Equal(1, Play.Flag(7));
+	}
+
+	[Fact]
+	public void Job19_APickedItemGoesToTheInventoryAndItsSlotShowsItsPreview()
+	{
+		NewGameIn(2);
+		Play.Do("click KOSZ", "wait 4.5");
+		Inventory inventory = Play.Find<Inventory>();
+		Assert.Equal(new[] { 42 }, Play.Game.Inventory);
+		Assert.Equal(1, Play.Flag(9));
+		Assert.False(Play.Game.FindItem<AdventureObject>(42).IsVisible());
+		Assert.True(Play.Shown("Slot0"));
+		Assert.False(inventory.previewActive);
+
+		Play.Do("click Slot0", "wait 1");
+		Assert.True(inventory.previewActive);
+		Assert.True(Play.Shown("PodgladTlo"));
+		Assert.True(Cutscenes.IsCutscenePlaying(315));
+		Assert.Same(Play.Game.CurrentScene.pauseCameraData, TraceCollider.Instance.cameras);
+		Play.Do("click PodgladTlo", "wait 1");
+		Assert.False(inventory.previewActive);
+		Assert.True(Play.Shown("Slot0"));
+		Assert.Same(Play.Game.CurrentScene.inGameCameraData, TraceCollider.Instance.cameras);
+	}
+
+	[Fact]
+	public void Job21_PausePopupSetsSubtitlesAndMusicAndResumes()
+	{
+		NewGameIn(2);
+		Play.Do("click Pauza", "wait 1");
+		Assert.True(Play.Shown("OknoPauzy"));
+		Assert.Equal(0f, Time.timeScale);
+		Assert.False(Play.Game.SubtitlesEnabled);
+		Play.Do("click Napisy", "drag Muzyka -200 0", "wait 0.5");
+		Assert.True(Play.Game.SubtitlesEnabled);
+		Assert.Equal(0f, SoundSystem.Instance.MusicVolume);
+		Play.Do("click Graj", "wait 1.5");
+		Assert.False(Play.Shown("OknoPauzy"));
+		Assert.Equal(1f, Time.timeScale);
+		Assert.Equal(1, PlayerPrefs.GetInt("Subtitles"));
+		Assert.Same(Play.Game.CurrentScene.inGameCameraData, TraceCollider.Instance.cameras);
+	}
+
+	[Fact]
+	public void Job22_ExitToTheMenuSavesAndContinueRestoresTheScene()
+	{
+		NewGameIn(2);
+		Play.Do("click KOSZ", "wait 4.5");
+		Vector3 at = Hero.transform.position;
+		Play.Do("click Pauza", "wait 1", "click Wyjdz", "wait 1", "click Tak", "wait 3");
+		Assert.Equal("00MainMenu", Application.loadedLevelName);
+		Assert.Equal(2, SavedLocation(2));
+		Assert.True(new FileInfo(Path.Combine(Play.Data, "screenSave2.png")).Length > 0);
+		Play.Do("click Play", "wait 1.5", "click Motyl", "wait 3");
+		Assert.Equal("02ciocia", Application.loadedLevelName);
+		Assert.Equal(1, Play.Flag(4));
+		Assert.Equal(new[] { 42 }, Play.Game.Inventory);
+		Assert.Equal(1, Play.Flag(9));
+		Assert.True(Vector3.Distance(at, Hero.transform.position) < 0.01f);
+	}
+
+	[Fact]
+	public void Job23_TheMapOpensZoomsAndShowsWhereTheHeroIs()
+	{
+		// The map button shows once the map icon flag is set.
+		NewGameIn(2, "flag 21 1");
+		InventoryMap map = Play.Find<InventoryMap>();
+		Play.Do("click MapaPrzycisk", "wait 1");
+		Assert.True(map.mapaAktywna);
+		Assert.Equal(0f, Time.timeScale);
+		// The bear's head stands on place 2 (scene 2), lowered by 0.7 and brought forward by 6.
+		Assert.Equal(map.pozycja[1].transform.localPosition - new Vector3(0, 0.7f, 6), map.misPosition.transform.localPosition);
+		Play.Do("click Mapa", "wait 1.5");
+		Assert.Equal(new Vector3(1.75f, 1.75f, 1.75f), map.mapZoom.transform.localScale);
+		// Zoomed in, the X hides; a second tap zooms out and brings it back.
+		Play.Do("click Mapa", "wait 1.5", "click MapaZamknij", "wait 1");
+		Assert.False(map.mapaAktywna);
+		Assert.Equal(1f, Time.timeScale);
+		Assert.Same(Play.Game.CurrentScene.inGameCameraData, TraceCollider.Instance.cameras);
+	}
+
+	[Fact]
+	public void Job24_SkipTutorialPlaysTheSkipDialog()
+	{
+		NewGameIn(2);
+		Play.Do("click PominTutorial", "wait 1");
+		Assert.True(Play.Shown("PominTak"));
+		Play.Do("click PominTak", "wait 1");
+		Assert.True(Cutscenes.IsCutscenePlaying(367));
+		Assert.Equal(2, Play.Flag(19));
+		Assert.False(Play.Shown("PominTutorial"));
+		Assert.Equal(1f, Time.timeScale);
+	}
+
+	[Fact]
+	public void Job26_TheDoorOpensAndStaysOpenAfterTheSceneReloads()
+	{
+		NewGameIn(2);
+		Play.Do("click Drzwi", "wait 1");
+		Assert.Equal(1, Play.Flag(97));
+		Assert.Equal(2f, GameObject.Find("Drzwi").transform.localPosition.x);
+		Play.Do("scene 2", "wait 2");
+		Assert.Equal(2f, GameObject.Find("Drzwi").transform.localPosition.x);
+		Play.Do("wait 1", "click Drzwi", "wait 1");
+		Assert.Equal(0, Play.Flag(97));
+		Assert.Equal(0f, GameObject.Find("Drzwi").transform.localPosition.x);
+	}
+
+	[Fact]
+	public void Job27_TheAuntsDialogFollowsTheBasketFlagThenPicksARandomLine()
+	{
+		NewGameIn(2);
+		// With no basket (flag 9 == 0) the aunt gives it (113); then her random talk (112).
+		Play.Do("click CHCH_skin", "wait 8");
+		Assert.Equal(1, Play.Flag(9));
+		Assert.False(Play.Game.RandomEnums.ContainsKey(22));
+		Play.Do("click CHCH_skin", "wait 1.5");
+		Assert.InRange(Play.Flag(22), 1, 4);
+		Assert.Equal(1, Enumerable.Range(0, 4).Count(i => Play.Game.RandomEnums[22].Get(i)));
 	}
 }

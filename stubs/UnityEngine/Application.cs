@@ -12,7 +12,7 @@ namespace UnityEngine
 		static List<LogCallback> s_LogCallbacks = new List<LogCallback>();
 
 		public static bool isPlaying { get { return true; } }
-		public static bool isEditor { get { return false; } }
+		public static bool isEditor { get { return EnginePlayer.IsEditor; } }
 		public static bool isLoadingLevel { get { return false; } }
 		public static RuntimePlatform platform { get { return RuntimePlatform.WindowsPlayer; } }
 		public static string loadedLevelName { get { return s_LoadedLevelName; } }

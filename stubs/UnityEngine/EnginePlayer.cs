@@ -15,6 +15,8 @@ namespace UnityEngine
 		public static List<string> OpenedUrls = new List<string>();
 		// Every line Debug.Log/LogWarning/LogError printed, as printed.
 		public static List<string> LogLines = new List<string>();
+		// Application.isEditor: true while the host plays the editor's part (a developer's tools in a scene).
+		public static bool IsEditor;
 
 		internal static int s_BuildingPrefab;
 		static int s_Deferred;
@@ -66,6 +68,7 @@ namespace UnityEngine
 			OpenedUrls.Clear();
 			LogLines.Clear();
 			GUI.s_PressedLabel = null;
+			IsEditor = false;
 			Application.RegisterLogCallback(null);
 			PlayerPrefs.Load();
 		}
@@ -113,7 +116,14 @@ namespace UnityEngine
 		// GUI/GUILayout button drawn with that text returns true (a warning is logged if none is).
 		public static void PressButton(string label)
 		{
+			PressButton(label, 1);
+		}
+
+		// The nth button with that text in drawing order (two scripts may both draw "<").
+		public static void PressButton(string label, int nth)
+		{
 			GUI.s_PressedLabel = label;
+			GUI.s_PressedSkip = nth - 1;
 		}
 
 		// One frame.

@@ -49,10 +49,14 @@ namespace UnityEngine
 
 		// The text of the button the pending click is on (EnginePlayer.PressButton); one button takes it.
 		internal static string s_PressedLabel;
+		// Buttons with that text to pass over before the pressed one.
+		internal static int s_PressedSkip;
 
 		internal static bool Pressed(string text)
 		{
 			if (s_PressedLabel == null || s_PressedLabel != text)
+				return false;
+			if (s_PressedSkip-- > 0)
 				return false;
 			s_PressedLabel = null;
 			return true;

@@ -262,7 +262,7 @@ namespace UnityEngine
 			to.y = pos.y;
 			float remaining = Vector3.Distance(pos, m_Destination);
 			// Within the stopping distance the agent has arrived and its path is done.
-			if (remaining <= Math.Max(stoppingDistance, 1e-4f))
+			if (remaining <= Math.Max(stoppingDistance, 0f) + 1e-3f)
 			{
 				m_Velocity = Vector3.zero;
 				m_HasPath = false;

@@ -1,4 +1,4 @@
-// Stand-in for the game engine (UnityEngine): colliders as boxes, raycasts against their world bounds, rigidbodies that keep state.
+// Stand-in for the game engine (UnityEngine): colliders as boxes, raycasts against their world bounds, rigidbodies moved by a plain physics step that also sends trigger messages.
 using System;
 using System.Collections.Generic;
 
