@@ -6,7 +6,7 @@ namespace Host
 	/// The actors' skin prefabs (ResourceManager.LoadLocalizedPrefab(skinName) for every skin of the
 	/// data asset): an AdventureNPC with its NavMeshAgent and ScaleNPC, a collider, and placeholder
 	/// clips: the idle of animationSetup[0], walk, run, walk_stairs, the hero's turns, the mouth, and
-	/// every gesture the dialogs of this build name. The hero's skins ("MisUszatek...") take no
+	/// every gesture the dialogs and minigames of this build name. The hero's skins ("MisUszatek...") take no
 	/// clicks (layer IgnoreRaycast); the others are clicked through a BrodcastCollider.
 	/// </summary>
 	public static class AdventureActors
@@ -16,7 +16,9 @@ namespace Host
 
 		static readonly string[] gestures = {
 			"speak", "speak_1", "speak_2", "speak_3", "speak_4", "Introspeak_1", "Introspeak_2", "Introspeak_3",
-			"pickup", "SayWhat", "Regret1", "Regret2", "Wyliczanie"
+			"pickup", "SayWhat", "Regret1", "Regret2", "Wyliczanie",
+			// the nut minigame (scene 23) plays these on the hero
+			"idle_1", "idle_5", "sting", "pickup_ground"
 		};
 
 		public static void RegisterAll()

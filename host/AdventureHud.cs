@@ -100,6 +100,14 @@ namespace Host
 			return c;
 		}
 
+		/// <summary>The map slides in ("wysun") from y -48 to -15 and out ("schowaj") back.</summary>
+		static AnimationClip Slide(string name, float from, float to)
+		{
+			AnimationClip c = Kit.Clip(name, ClipLength);
+			c.SetCurve("", typeof(Transform), "localPosition.y", AnimationCurve.Linear(0, from, ClipLength, to));
+			return c;
+		}
+
 		/// <summary>
 		/// The bar's six slots (tagged "0".."5", an icon each with a Sprite of the items' "SYMBOL_INV"
 		/// frames and the "moveLeft" clip that ends with DropEnd), the preview in the screen's middle
@@ -186,7 +194,7 @@ namespace Host
 			box.center = new Vector3(26.67969f, 15f, 0);
 			box.size = new Vector3(36f, 26f, 1f);
 			go.AddComponent<BrodcastCollider>();
-			Kit.Anim(go, Kit.Clip("wysun", ClipLength), Kit.Clip("schowaj", ClipLength));
+			Kit.Anim(go, Slide("wysun", -48f, -15f), Slide("schowaj", -15f, -48f));
 			go.AddComponent<AnimationManager>();
 			InventoryMap map = go.AddComponent<InventoryMap>();
 			map.ui = ui;

@@ -13,8 +13,8 @@ namespace Host
 	/// and items stand in the back row (z 25) with their "_talk" points in front (z 20), the exits
 	/// WYWE1..4 on the left, right and front edges with their "_exit" points on navmesh areas of
 	/// mask 64. Scene 2 holds a door that opens on a click (remembered in the spare flag 97),
-	/// scene 11 a trigger volume by the juice that plays the hero's remark 381, scene 30 the intro's
-	/// skip button.
+	/// scene 11 a trigger volume on the right walk area that plays the hero's remark 381 ("Mmm,
+	/// smakowicie pachnie"), scene 30 the intro's skip button.
 	/// </summary>
 	public static class AdventureScenes
 	{
@@ -27,7 +27,9 @@ namespace Host
 		{
 			AdventureAsset asset = Resources.Load("adventure", typeof(AdventureAsset)) as AdventureAsset;
 
-			// Tilted 45 degrees, the camera 50 above the ground looks at the ground's middle (z 15).
+			// Tilted 45 degrees (one of the tilts Cursor.Init knows), the camera 50 above the ground
+			// looks at the ground's middle (z 15); the GUI camera AdventureUI hangs under it then sits
+			// below the ground, so the interface's world y stays under AdventureUI's map test (-16).
 			GameObject plane = new GameObject("CameraPlane");
 			plane.transform.rotation = Quaternion.Euler(45, 0, 0);
 			plane.transform.position = new Vector3(0, 50, -35) - plane.transform.rotation * new Vector3(0, 15, 0);
@@ -69,7 +71,7 @@ namespace Host
 			if (sceneId == 2)
 				Door();
 			if (sceneId == 11)
-				Trigger("WyzwalaczSok", new Vector3(10, 0, 10), 381);
+				Trigger("Wyzwalacz", new Vector3(10, 0, 10), 381);
 			if (sceneId == 30)
 				Skip(gui);
 		}

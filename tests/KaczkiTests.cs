@@ -14,9 +14,11 @@ public class KaczkiTests
 	public void Job35_FiveDucklingsThenTheFinishWin()
 	{
 		Play.Start();
-		Play.Do("load minigame_tester", "wait 1.5", "button 007kaczki");
+		// The story's Run MG at the ducks (scene 19): back to the birches (20) on success, else here.
+		Play.Do("load 19kaczki", "wait 4", "minigame 28 -1 -1 20 19");
 		mainKaczki k = Ready();
 		Assert.Equal(1, Play.Flag(71));
+		Assert.Equal(31, Play.Game.FindActor(1).currentSkin);
 
 		// Each click swims to the duckling (or to the reeds at the end of a stretch, which opens the next).
 		string[] route = { "click Kaczka1/coll", "click Kaczka2/coll", "click Kaczka3/coll", "clickat Trzciny1 0 0",
@@ -30,7 +32,7 @@ public class KaczkiTests
 		Assert.True(Play.Shown("Meta"));
 
 		Play.Do("click Meta");
-		Assert.True(Play.Until(() => Application.loadedLevelName == "minigame_tester", 10));
+		Assert.True(Play.Until(() => Application.loadedLevelName == "20brzozy", 10));
 		Assert.Equal(MiniGameReturnFlag.Success, Play.Game.minigameReturnFlag);
 		Assert.Equal(2, Play.Flag(29));
 		Assert.Equal(1, Play.Game.FindActor(1).currentSkin);
