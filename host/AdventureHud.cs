@@ -301,8 +301,8 @@ namespace Host
 			return s;
 		}
 
-		/// <summary>The on-screen icons (walk, pick, speak, door, arrow, oar); they show with one clip each.</summary>
-		static Cursor Cursor()
+		/// <summary>The on-screen icons (walk, pick, speak, door, arrow, oar); they show with one clip each. Also Orzechy's.</summary>
+		public static Cursor Cursor()
 		{
 			GameObject go = new GameObject("Kursor");
 			Cursor c = go.AddComponent<Cursor>();

@@ -70,7 +70,7 @@ namespace Host
 			ground.plane = area.onWalkPaths[0].transform;
 			cam2d.Planes = new Camera2D.CameraPlane[] { ground };
 			main.moveAreas = new MoveAreaDescription[] { area };
-			main.cursor = Cursor();
+			main.cursor = AdventureHud.Cursor();
 			// The nut dialogs speak with subtitles.
 			main.subtitlesUI = new GameObject("SubtitlesUI").AddComponent<SubtitlesUI>();
 
@@ -170,28 +170,6 @@ namespace Host
 			body.transform.localPosition = new Vector3(0, 1, 0);
 			body.AddComponent<BoxCollider>().size = size;
 			body.AddComponent<BrodcastCollider>();
-			return go;
-		}
-
-		/// <summary>The walk, pick and speak icons shown where the bear goes (MisStop hides them).</summary>
-		static Cursor Cursor()
-		{
-			GameObject go = new GameObject("Kursor");
-			Cursor c = go.AddComponent<Cursor>();
-			c.legCursor = CursorIcon("Nogi", go.transform);
-			c.pickCursor = CursorIcon("Reka", go.transform);
-			c.speakCursor = CursorIcon("Dymek", go.transform);
-			c.doorCursor = CursorIcon("Drzwi", go.transform);
-			c.arrowCursor = CursorIcon("Strzalka", go.transform);
-			c.wiosloCursor = CursorIcon("Wioslo", go.transform);
-			c.frames = new GameObject[0];
-			return c;
-		}
-
-		static GameObject CursorIcon(string name, Transform parent)
-		{
-			GameObject go = Kit.Animated("Kursor" + name, parent, Kit.Clip("legsShow", 0.5f), Kit.Clip("cursorShow", 0.5f));
-			go.AddComponent<MeshRenderer>();
 			return go;
 		}
 	}

@@ -142,7 +142,7 @@ public class AdventureTests
 		Play.Do("click Sciezka2", "wait 1");
 		Assert.True(Cutscenes.IsCutscenePlaying(381));
 		Assert.False(Hero.navAgent.hasPath);
-		Assert.True(GameObject.Find("WyzwalaczSok").collider.bounds.Contains(Hero.transform.position));
+		Assert.True(GameObject.Find("Wyzwalacz").collider.bounds.Contains(Hero.transform.position));
 	}
 
 	[Fact]
@@ -177,6 +177,49 @@ public class AdventureTests
 		Assert.False(inventory.previewActive);
 		Assert.True(Play.Shown("Slot0"));
 		Assert.Same(Play.Game.CurrentScene.inGameCameraData, TraceCollider.Instance.cameras);
+	}
+
+	[Fact]
+	public void Job19_HandingTheHelmetToTheOtterDropsItAndTheNextItemSlidesLeft()
+	{
+		// As scene 12's pick-up (dialog 7) leaves it: the helmet in the inventory and its flag set;
+		// the basket before it, the vest after it.
+		Play.Start();
+		Play.Do("click Play", "wait 1.5", "click Motyl", "wait 2", "flag 14 1");
+		Play.Game.Inventory.AddRange(new[] { 42, 55, 49 });
+		Play.Do("scene 11", "wait 6.5");
+		Inventory inventory = Play.Find<Inventory>();
+		// The otter's talk (145) plays "Mamy HELM" (144), which queues the drop (97).
+		Play.Do("click WYDRA_skin");
+		Assert.True(Play.Until(() => !Play.Game.Inventory.Contains(55), 6));
+		Assert.Equal(new[] { 42, 49 }, Play.Game.Inventory);
+		Assert.Equal(Inventory.State.droping, inventory.currState);
+		Assert.True(Play.Shown("Podglad"));
+		// The vest slides into the helmet's slot (DropEnd), the preview fades out (FaddingEnd).
+		Play.Do("wait 3.25");
+		Assert.Equal("KAMIZ_INV", inventory.slotIcon[1].name);
+		Assert.True(inventory.slot[1].active);
+		Assert.False(inventory.slot[2].active);
+		Assert.False(Play.Shown("Podglad"));
+		Assert.Equal(Inventory.State.none, inventory.currState);
+	}
+
+	[Fact]
+	public void Job25_EndGameMarksTheGameFinishedAndClearsTheSlot()
+	{
+		Play.Start();
+		Play.NewGame("Motyl");
+		// The final dialog is story content this build does not hold: its EndGame step, played as it would.
+		RootCutscene end = new RootCutscene(Cutscene.IgnoreCutsceneId, CutsceneFlags.Default, null,
+			new GroupCutscene(Cutscene.IgnoreCutsceneId, CutsceneFlags.Blocker, null, new EndGame()));
+		Cutscenes.InitCutscene(end);
+		Cutscenes.PlayCutscene(end);
+		Play.Do("wait 0.5");
+		Assert.Equal(1, PlayerPrefs.GetInt("finished"));
+		Assert.Equal(-1, PlayerPrefs.GetInt("Slot2"));
+		Play.Restart();
+		Assert.True(Play.Shown("MiniGames"));
+		Assert.False(Play.Shown("MiniGamesBlock"));
 	}
 
 	[Fact]
@@ -231,6 +274,7 @@ public class AdventureTests
 		// Zoomed in, the X hides; a second tap zooms out and brings it back.
 		Play.Do("click Mapa", "wait 1.5", "click MapaZamknij", "wait 1");
 		Assert.False(map.mapaAktywna);
+		Assert.Equal(-48f, map.transform.localPosition.y);
 		Assert.Equal(1f, Time.timeScale);
 		Assert.Same(Play.Game.CurrentScene.inGameCameraData, TraceCollider.Instance.cameras);
 	}
