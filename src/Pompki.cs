@@ -98,10 +98,6 @@ public class Pompki : BaseAdventureScene {
 		CheckSkip();
 	}
 	
-	public override void OnLeaveScene() {
-		base.OnLeaveScene();
-	}
-	
 	/// <summary>
 	/// Wydra's white fade after a fish uses this same fade, so only a fade that is not part of
 	/// that restart starts the description.

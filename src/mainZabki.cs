@@ -32,12 +32,6 @@ public class mainZabki : BaseAdventureScene {
 		CheckSkip();
 	}
 	
-	public override void OnLeaveScene() {
-		
-		base.OnLeaveScene();
-		
-	}
-	
 	public override void OnAttach() {
 		
 		base.OnAttach();
