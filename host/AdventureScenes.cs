@@ -13,8 +13,8 @@ namespace Host
 	/// and items stand in the back row (z 25) with their "_talk" points in front (z 20), the exits
 	/// WYWE1..4 on the left, right and front edges with their "_exit" points on navmesh areas of
 	/// mask 64. Scene 2 holds a door that opens on a click (remembered in the spare flag 97),
-	/// scene 11 a trigger volume on the right walk area that plays the hero's remark 381 ("Mmm,
-	/// smakowicie pachnie"), scene 30 the intro's skip button.
+	/// scene 11 a trigger volume in the right walk area's front corner, off the exits' paths, that
+	/// plays the hero's remark 381 ("Mmm, smakowicie pachnie"), scene 30 the intro's skip button.
 	/// </summary>
 	public static class AdventureScenes
 	{
@@ -71,7 +71,7 @@ namespace Host
 			if (sceneId == 2)
 				Door();
 			if (sceneId == 11)
-				Trigger("Wyzwalacz", new Vector3(10, 0, 10), 381);
+				Trigger("Wyzwalacz", new Vector3(16, 0, 3), 381);
 			if (sceneId == 30)
 				Skip(gui);
 		}

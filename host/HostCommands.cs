@@ -81,6 +81,16 @@ namespace Host
 					reply = MinigameStory.Run(w);
 					Frames(FramesAfterCommand);
 					break;
+				case "endgame":
+					// What the final story dialog's EndGame step does (host/MinigameStory.cs).
+					reply = MinigameStory.Play(new EndGame());
+					Frames(FramesAfterCommand);
+					break;
+				case "item":
+					// A pick-up step of a story dialog: the scene's item goes into the inventory.
+					reply = MinigameStory.Play(new Item_Pickup(int.Parse(w[1], CultureInfo.InvariantCulture)));
+					Frames(FramesAfterCommand);
+					break;
 				case "load":
 					// Opens a scene by name, as the editor does (e.g. minigame_tester).
 					Application.LoadLevel(w[1]);
@@ -110,7 +120,7 @@ namespace Host
 					Done = true;
 					break;
 				default:
-					reply = "unknown command: " + w[0] + " (click NAME, clickat NAME DX DY, drag NAME DX DY, hold NAME SECONDS, key KEY [SECONDS], button LABEL [#N], debug [NAME [OBJECT]], load SCENE, minigame ID SUCCESS FAIL BACK [BACKFAIL], wait SECONDS, flag ID [VALUE], scene [ID], quit)";
+					reply = "unknown command: " + w[0] + " (click NAME, clickat NAME DX DY, drag NAME DX DY, hold NAME SECONDS, key KEY [SECONDS], button LABEL [#N], debug [NAME [OBJECT]], load SCENE, minigame ID SUCCESS FAIL BACK [BACKFAIL], endgame, item ID, wait SECONDS, flag ID [VALUE], scene [ID], quit)";
 					break;
 				}
 			}

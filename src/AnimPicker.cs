@@ -72,7 +72,7 @@ public class AnimPicker : MonoBehaviour {
 
         GUILayout.BeginHorizontal();
         // The arrow buttons change only the selection; Select spawns it.
-        if (GUILayout.Button(">", GUILayout.Width(100), GUILayout.Height(50))) {
+        if (GUILayout.Button("<", GUILayout.Width(100), GUILayout.Height(50))) {
             index++;
             if (index >= objects.Length) {
                 index = 0;
@@ -81,7 +81,7 @@ public class AnimPicker : MonoBehaviour {
         if (GUILayout.Button("Select", GUILayout.Width(100), GUILayout.Height(50))) {
             SpawnGameObject();
         }
-        if (GUILayout.Button("<", GUILayout.Width(100), GUILayout.Height(50))) {
+        if (GUILayout.Button(">", GUILayout.Width(100), GUILayout.Height(50))) {
             index--;
             if (index < 0) {
                 index = objects.Length - 1;

@@ -30,6 +30,9 @@ public class SkipPopup : MonoBehaviour
 	void OnHide()
 	{
         StartCoroutine("WaitFrame", false);
+
+        dialogBtn[0].Input -= new BrodcastCollider.InputEventHandler(HandleButtonInput);
+        dialogBtn[1].Input -= new BrodcastCollider.InputEventHandler(HandleButtonInput);
 		
         // -1 is SleepTimeout.NeverSleep, which keeps the screen from dimming.
         Screen.sleepTimeout = -1;

@@ -139,7 +139,7 @@ public class AdventureTests
 	public void Job18_WalkingIntoTheTriggerPlaysItsRemark()
 	{
 		NewGameIn(11);
-		Play.Do("click Sciezka2", "wait 1");
+		Play.Do("clickat Wyzwalacz 0 0", "wait 2");
 		Assert.True(Cutscenes.IsCutscenePlaying(381));
 		Assert.False(Hero.navAgent.hasPath);
 		Assert.True(GameObject.Find("Wyzwalacz").collider.bounds.Contains(Hero.transform.position));
@@ -182,26 +182,29 @@ public class AdventureTests
 	[Fact]
 	public void Job19_HandingTheHelmetToTheOtterDropsItAndTheNextItemSlidesLeft()
 	{
-		// As scene 12's pick-up (dialog 7) leaves it: the helmet in the inventory and its flag set;
-		// the basket before it, the vest after it.
-		Play.Start();
-		Play.Do("click Play", "wait 1.5", "click Motyl", "wait 2", "flag 14 1");
-		Play.Game.Inventory.AddRange(new[] { 42, 55, 49 });
-		Play.Do("scene 11", "wait 6.5");
+		// The helmet and the juice picked up in the otter's scene, as a dialog's pick-up step does.
+		NewGameIn(11, "flag 14 1");
 		Inventory inventory = Play.Find<Inventory>();
+		Play.Do("item 55");
+		Assert.True(Play.Until(() => !inventory.previewActive, 5));
+		Play.Do("item 72");
+		Assert.True(Play.Until(() => !inventory.previewActive, 5));
+		Assert.Equal(new[] { 55, 72 }, Play.Game.Inventory);
 		// The otter's talk (145) plays "Mamy HELM" (144), which queues the drop (97).
 		Play.Do("click WYDRA_skin");
 		Assert.True(Play.Until(() => !Play.Game.Inventory.Contains(55), 6));
-		Assert.Equal(new[] { 42, 49 }, Play.Game.Inventory);
+		Assert.Equal(new[] { 72 }, Play.Game.Inventory);
 		Assert.Equal(Inventory.State.droping, inventory.currState);
 		Assert.True(Play.Shown("Podglad"));
-		// The vest slides into the helmet's slot (DropEnd), the preview fades out (FaddingEnd).
+		// The juice slides into the helmet's slot (DropEnd), the preview fades out (FaddingEnd).
 		Play.Do("wait 3.25");
-		Assert.Equal("KAMIZ_INV", inventory.slotIcon[1].name);
-		Assert.True(inventory.slot[1].active);
-		Assert.False(inventory.slot[2].active);
+		Assert.Equal("SOK_INV", inventory.slotIcon[0].name);
+		Assert.True(inventory.slot[0].active);
+		Assert.False(inventory.slot[1].active);
 		Assert.False(Play.Shown("Podglad"));
 		Assert.Equal(Inventory.State.none, inventory.currState);
+		// Dialog 144 ends with the walk out through the second exit.
+		Assert.True(Play.Until(() => Application.loadedLevelName != "11wydra", 15));
 	}
 
 	[Fact]
@@ -209,12 +212,8 @@ public class AdventureTests
 	{
 		Play.Start();
 		Play.NewGame("Motyl");
-		// The final dialog is story content this build does not hold: its EndGame step, played as it would.
-		RootCutscene end = new RootCutscene(Cutscene.IgnoreCutsceneId, CutsceneFlags.Default, null,
-			new GroupCutscene(Cutscene.IgnoreCutsceneId, CutsceneFlags.Blocker, null, new EndGame()));
-		Cutscenes.InitCutscene(end);
-		Cutscenes.PlayCutscene(end);
-		Play.Do("wait 0.5");
+		// The final dialog is story content this build does not hold: the host plays its EndGame step.
+		Play.Do("endgame", "wait 0.5");
 		Assert.Equal(1, PlayerPrefs.GetInt("finished"));
 		Assert.Equal(-1, PlayerPrefs.GetInt("Slot2"));
 		Play.Restart();
@@ -283,6 +282,8 @@ public class AdventureTests
 	public void Job24_SkipTutorialPlaysTheSkipDialog()
 	{
 		NewGameIn(2);
+		Play.Do("click PominTutorial", "wait 1", "click PominNie", "wait 1.5");
+		Assert.False(Play.Shown("PominTak"));
 		Play.Do("click PominTutorial", "wait 1");
 		Assert.True(Play.Shown("PominTak"));
 		Play.Do("click PominTak", "wait 1");
@@ -290,6 +291,10 @@ public class AdventureTests
 		Assert.Equal(2, Play.Flag(19));
 		Assert.False(Play.Shown("PominTutorial"));
 		Assert.Equal(1f, Time.timeScale);
+		// The No before left no second handler: Yes ran once, so the skip dialog plays through.
+		Assert.True(Play.Until(() => !Cutscenes.IsCutscenePlaying(367), 15));
+		Assert.NotEqual(0, Play.Flag(10));
+		Assert.NotEqual(0, Play.Flag(72));
 	}
 
 	[Fact]

@@ -11,8 +11,8 @@ public class DebugToolsTests
 		Play.Do("key Q");
 		Assert.Contains("--> Resources dump BEGIN", EnginePlayer.LogLines);
 
-		// The picker's "<" goes back from the first skin to the last; its clip browser's ">" is the second drawn.
-		Play.Do("debug AnimPicker", "wait 0.2", "button <", "button Select", "button > #2", "button Play");
+		// The picker's ">" goes back from the first skin to the last; its clip browser's ">" is the second drawn.
+		Play.Do("debug AnimPicker", "wait 0.2", "button >", "button Select", "button > #2", "button Play");
 		Animation model = Play.Find<AnimEnumerate>().anim;
 		Assert.Equal("M_SUM_skin(Clone)", model.name);
 		Assert.True(model.IsPlaying("walk"));

@@ -49,8 +49,8 @@ public class KaczkiTests
 		{
 			Play.Do("click Rak2/szczypce");
 			Assert.True(Play.Until(() => k.kolizje.ileRaki == hit && k.cameraAttached, 8));
-			Assert.True(k.lifeScore[hit].activeSelf);
-			Assert.False(k.lifeScore[hit - 1].activeSelf);
+			Assert.True(k.lifeScore[hit].active);
+			Assert.False(k.lifeScore[hit - 1].active);
 		}
 		// After a crab the description can still be replayed, and the game goes on.
 		Play.Do("click Replay");

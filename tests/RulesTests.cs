@@ -120,11 +120,11 @@ public class RulesTests
 		sound.LoadPrefs();
 		Assert.Equal(0.25f, sound.MusicVolume);
 		game.DeleteSaveSlot(slot);
-		Assert.False(PlayerPrefs.HasKey(SoundSystem.MUSIC_VOL + slot));
-		Assert.False(PlayerPrefs.HasKey(SoundSystem.SPEECH_VOL + slot));
-		Assert.False(PlayerPrefs.HasKey(SoundSystem.SFX_VOL + slot));
+		Assert.Equal(-1f, PlayerPrefs.GetFloat(SoundSystem.MUSIC_VOL + slot, -1f));
+		Assert.Equal(-1f, PlayerPrefs.GetFloat(SoundSystem.SPEECH_VOL + slot, -1f));
+		Assert.Equal(-1f, PlayerPrefs.GetFloat(SoundSystem.SFX_VOL + slot, -1f));
 		sound.LoadPrefs();
-		Assert.Equal(PlayerPrefs.GetFloat(SoundSystem.MUSIC_VOL), sound.MusicVolume);
+		Assert.Equal(PlayerPrefs.GetFloat(SoundSystem.MUSIC_VOL, 1f), sound.MusicVolume);
 		Assert.NotEqual(0.25f, sound.MusicVolume);
 	}
 
@@ -208,6 +208,28 @@ public class RulesTests
 		Assert.True(Cutscenes.PlayCutsceneCheck(17));
 		EnginePlayer.Step();
 		Assert.Equal(AdventureGame.enum_00_MAPA_Gdzie_jest_ciocia_02ciocia, Play.Flag(78));
+	}
+
+	[Fact]
+	public void Cutscenes_AnAssignWritesItsExpressionOverFlagsAndAMalformedOneLeavesTheFlag()
+	{
+		StoryScene("02ciocia");
+		Play.Do("flag 98 3", "flag 99 4");
+		// flag 95 = flag 98 + flag 99 * 2, then "flag 98 +" (one operand short) into the same flag.
+		RootCutscene assign = new RootCutscene(Cutscene.IgnoreCutsceneId, CutsceneFlags.Default, null,
+			new GroupCutscene(Cutscene.IgnoreCutsceneId, CutsceneFlags.Blocker, null, new AssignCutscene(95,
+				new ReversePolishNotationToken(98), new ReversePolishNotationToken(TokenType.Flag),
+				new ReversePolishNotationToken(99), new ReversePolishNotationToken(TokenType.Flag),
+				new ReversePolishNotationToken(2), new ReversePolishNotationToken(TokenType.Multiply),
+				new ReversePolishNotationToken(TokenType.Plus))),
+			new GroupCutscene(Cutscene.IgnoreCutsceneId, CutsceneFlags.Blocker, null, new AssignCutscene(95,
+				new ReversePolishNotationToken(98), new ReversePolishNotationToken(TokenType.Flag),
+				new ReversePolishNotationToken(TokenType.Plus))));
+		Cutscenes.InitCutscene(assign);
+		Cutscenes.PlayCutscene(assign);
+		Assert.True(StepUntil(() => !assign.IsPlaying, 1));
+		Assert.Equal(11, Play.Flag(95));
+		Assert.Contains("Warning: [AssignCutscene] Evaluate: error while evaluating expression", EnginePlayer.LogLines);
 	}
 
 	[Fact]

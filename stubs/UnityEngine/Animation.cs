@@ -37,7 +37,6 @@ namespace UnityEngine
 	{
 		public static bool operator ==(TrackedReference x, TrackedReference y) { return (object)x == (object)y; }
 		public static bool operator !=(TrackedReference x, TrackedReference y) { return (object)x != (object)y; }
-		public static implicit operator bool(TrackedReference exists) { return (object)exists != null; }
 		public override bool Equals(object o) { return (object)this == o; }
 		public override int GetHashCode() { return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(this); }
 	}
@@ -73,8 +72,6 @@ namespace UnityEngine
 
 		public AnimationCurve() { keys = new Keyframe[0]; }
 		public AnimationCurve(params Keyframe[] keys) { this.keys = keys ?? new Keyframe[0]; }
-
-		public int length { get { return keys.Length; } }
 
 		public static AnimationCurve Linear(float timeStart, float valueStart, float timeEnd, float valueEnd)
 		{
@@ -146,18 +143,6 @@ namespace UnityEngine
 			set { m_Length = value; }
 		}
 
-		public AnimationEvent[] events
-		{
-			get { return m_Events.ToArray(); }
-			set
-			{
-				m_Events.Clear();
-				if (value != null)
-					foreach (AnimationEvent e in value)
-						AddEvent(e);
-			}
-		}
-
 		public void AddEvent(AnimationEvent evt)
 		{
 			m_Events.Add(evt.Copy());
@@ -179,8 +164,6 @@ namespace UnityEngine
 				if (k.time > m_Length)
 					m_Length = k.time;
 		}
-
-		public void ClearCurves() { m_Curves.Clear(); }
 	}
 
 	public sealed class AnimationState : TrackedReference
@@ -235,9 +218,6 @@ namespace UnityEngine
 			set { time = value * length; }
 		}
 
-		public void AddMixingTransform(Transform mix) { }
-		public void AddMixingTransform(Transform mix, bool recursive) { }
-
 		internal WrapMode EffectiveWrapMode
 		{
 			get
@@ -263,7 +243,6 @@ namespace UnityEngine
 		public AnimationClip clip;
 		public bool playAutomatically = true;
 		public WrapMode wrapMode = WrapMode.Default;
-		public bool animatePhysics;
 
 		public AnimationState this[string name]
 		{
@@ -286,8 +265,6 @@ namespace UnityEngine
 				return false;
 			}
 		}
-
-		public int GetClipCount() { return m_States.Count; }
 
 		public IEnumerator GetEnumerator() { return new List<AnimationState>(m_States).GetEnumerator(); }
 
@@ -338,11 +315,6 @@ namespace UnityEngine
 			this.clip = keep ?? part;
 		}
 
-		public void RemoveClip(string clipName)
-		{
-			m_States.RemoveAll(s => s.m_Name == clipName);
-		}
-
 		AnimationState EnsureDefault()
 		{
 			if (clip == null)
@@ -363,12 +335,6 @@ namespace UnityEngine
 		{
 			AnimationState s = EnsureDefault();
 			return s != null && Play(s.m_Name, PlayMode.StopSameLayer);
-		}
-
-		public bool Play(PlayMode mode)
-		{
-			AnimationState s = EnsureDefault();
-			return s != null && Play(s.m_Name, mode);
 		}
 
 		public bool Play(string animation) { return Play(animation, PlayMode.StopSameLayer); }
@@ -470,11 +436,9 @@ namespace UnityEngine
 		}
 
 		public AnimationState PlayQueued(string animation) { return Queue(animation, QueueMode.CompleteOthers, PlayMode.StopSameLayer, 0f); }
-		public AnimationState PlayQueued(string animation, QueueMode queue) { return Queue(animation, queue, PlayMode.StopSameLayer, 0f); }
 		public AnimationState PlayQueued(string animation, QueueMode queue, PlayMode mode) { return Queue(animation, queue, mode, 0f); }
 		public AnimationState CrossFadeQueued(string animation) { return Queue(animation, QueueMode.CompleteOthers, PlayMode.StopSameLayer, 0.3f); }
 		public AnimationState CrossFadeQueued(string animation, float fadeLength) { return Queue(animation, QueueMode.CompleteOthers, PlayMode.StopSameLayer, fadeLength); }
-		public AnimationState CrossFadeQueued(string animation, float fadeLength, QueueMode queue) { return Queue(animation, queue, PlayMode.StopSameLayer, fadeLength); }
 		public AnimationState CrossFadeQueued(string animation, float fadeLength, QueueMode queue, PlayMode mode) { return Queue(animation, queue, mode, fadeLength); }
 
 		AnimationState Queue(string animation, QueueMode queue, PlayMode mode, float fadeLength)

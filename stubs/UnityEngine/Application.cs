@@ -13,12 +13,7 @@ namespace UnityEngine
 
 		public static bool isPlaying { get { return true; } }
 		public static bool isEditor { get { return EnginePlayer.IsEditor; } }
-		public static bool isLoadingLevel { get { return false; } }
-		public static RuntimePlatform platform { get { return RuntimePlatform.WindowsPlayer; } }
 		public static string loadedLevelName { get { return s_LoadedLevelName; } }
-		public static int loadedLevel { get { return s_LoadedLevel; } }
-		public static int targetFrameRate { get; set; }
-		public static bool runInBackground { get; set; }
 
 		public static string persistentDataPath
 		{
@@ -53,8 +48,6 @@ namespace UnityEngine
 				s_LogCallbacks.Add(handler);
 		}
 
-		public static void RegisterLogCallbackThreaded(LogCallback handler) { RegisterLogCallback(handler); }
-
 		static bool s_InCallback;
 
 		internal static void RaiseLog(string condition, string stackTrace, LogType type)
@@ -74,20 +67,11 @@ namespace UnityEngine
 		}
 	}
 
-	public enum RuntimePlatform
-	{
-		OSXPlayer = 1,
-		WindowsPlayer = 2,
-		IPhonePlayer = 8,
-		Android = 11
-	}
-
 	public sealed class Screen
 	{
 		public static int width = 1024;
 		public static int height = 768;
 		public static int sleepTimeout { get; set; }
-		public static bool fullScreen { get; set; }
 	}
 
 	public sealed class SleepTimeout

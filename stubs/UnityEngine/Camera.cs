@@ -4,14 +4,6 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-	public enum CameraClearFlags
-	{
-		Skybox = 1,
-		SolidColor = 2,
-		Depth = 3,
-		Nothing = 4
-	}
-
 	public sealed class Camera : Behaviour
 	{
 		float m_Aspect = -1f;
@@ -20,11 +12,9 @@ namespace UnityEngine
 		public float orthographicSize = 5f;
 		public float fieldOfView = 60f;
 		public float nearClipPlane = 0.3f;
-		public float farClipPlane = 1000f;
 		public float depth;
 		public int cullingMask = -1;
 		public Color backgroundColor = new Color(0.19f, 0.3f, 0.47f, 0f);
-		public CameraClearFlags clearFlags = CameraClearFlags.Skybox;
 		// Normalized viewport rectangle.
 		public Rect rect = new Rect(0f, 0f, 1f, 1f);
 		public RenderTexture targetTexture;
@@ -41,8 +31,6 @@ namespace UnityEngine
 		}
 
 		public static Camera mainCamera { get { return main; } }
-
-		public static Camera current { get { return main; } }
 
 		// Active and enabled cameras, by depth.
 		public static Camera[] allCameras
@@ -61,21 +49,13 @@ namespace UnityEngine
 		public float pixelWidth { get { return Screen.width * rect.width; } }
 		public float pixelHeight { get { return Screen.height * rect.height; } }
 
-		public Rect pixelRect
-		{
-			get { return new Rect(rect.x * Screen.width, rect.y * Screen.height, pixelWidth, pixelHeight); }
-		}
-
 		public float aspect
 		{
 			get { return m_Aspect > 0f ? m_Aspect : (pixelHeight > 0f ? pixelWidth / pixelHeight : 1f); }
 			set { m_Aspect = value; }
 		}
 
-		public void ResetAspect() { m_Aspect = -1f; }
-
 		public float GetScreenWidth() { return Screen.width; }
-		public float GetScreenHeight() { return Screen.height; }
 
 		public void Render() { }
 
@@ -104,17 +84,6 @@ namespace UnityEngine
 			float nx = hw != 0f ? local.x / hw : 0f;
 			float ny = hh != 0f ? local.y / hh : 0f;
 			return new Vector3(rect.x * Screen.width + (nx + 1f) * 0.5f * pixelWidth, rect.y * Screen.height + (ny + 1f) * 0.5f * pixelHeight, local.z);
-		}
-
-		public Vector3 ViewportToWorldPoint(Vector3 position)
-		{
-			return ScreenToWorldPoint(new Vector3(rect.x * Screen.width + position.x * pixelWidth, rect.y * Screen.height + position.y * pixelHeight, position.z));
-		}
-
-		public Vector3 WorldToViewportPoint(Vector3 position)
-		{
-			Vector3 s = WorldToScreenPoint(position);
-			return new Vector3((s.x - rect.x * Screen.width) / pixelWidth, (s.y - rect.y * Screen.height) / pixelHeight, s.z);
 		}
 
 		public Ray ScreenPointToRay(Vector3 position)

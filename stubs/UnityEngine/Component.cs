@@ -1,6 +1,4 @@
 // Stand-in for the game engine (UnityEngine): Component and Behaviour (the parts every component shares).
-using System;
-
 namespace UnityEngine
 {
 	public class Component : Object
@@ -26,8 +24,6 @@ namespace UnityEngine
 			set { m_GameObject.tag = value; }
 		}
 
-		public bool CompareTag(string tag) { return m_GameObject.CompareTag(tag); }
-
 		// Unity 3: the GameObject's active flag.
 		public bool active
 		{
@@ -39,27 +35,13 @@ namespace UnityEngine
 		public Renderer renderer { get { return m_GameObject.renderer; } }
 		public Collider collider { get { return m_GameObject.collider; } }
 		public Camera camera { get { return m_GameObject.camera; } }
-		public Rigidbody rigidbody { get { return m_GameObject.rigidbody; } }
 		public AudioSource audio { get { return m_GameObject.audio; } }
-		public Light light { get { return m_GameObject.light; } }
-		public ParticleEmitter particleEmitter { get { return m_GameObject.particleEmitter; } }
-		public GUIText guiText { get { return m_GameObject.guiText; } }
 
-		public Component GetComponent(Type type) { return m_GameObject.GetComponent(type); }
 		public T GetComponent<T>() where T : Component { return m_GameObject.GetComponent<T>(); }
-		public Component[] GetComponents(Type type) { return m_GameObject.GetComponents(type); }
-		public T[] GetComponents<T>() where T : Component { return m_GameObject.GetComponents<T>(); }
-		public Component GetComponentInChildren(Type type) { return m_GameObject.GetComponentInChildren(type); }
 		public T GetComponentInChildren<T>() where T : Component { return m_GameObject.GetComponentInChildren<T>(); }
 		public T[] GetComponentsInChildren<T>() where T : Component { return m_GameObject.GetComponentsInChildren<T>(); }
 		public T[] GetComponentsInChildren<T>(bool includeInactive) where T : Component { return m_GameObject.GetComponentsInChildren<T>(includeInactive); }
 		public T GetComponentInParent<T>() where T : Component { return m_GameObject.GetComponentInParent<T>(); }
-
-		public void SendMessage(string methodName) { m_GameObject.SendMessage(methodName); }
-		public void SendMessage(string methodName, object value) { m_GameObject.SendMessage(methodName, value); }
-		public void SendMessage(string methodName, object value, SendMessageOptions options) { m_GameObject.SendMessage(methodName, value, options); }
-		public void SendMessage(string methodName, SendMessageOptions options) { m_GameObject.SendMessage(methodName, options); }
-		public void BroadcastMessage(string methodName) { m_GameObject.BroadcastMessage(methodName); }
 
 		// Called after Instantiate has copied the fields; engine components fix up their own state.
 		internal virtual void OnCopied(Component original) { }

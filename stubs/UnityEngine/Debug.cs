@@ -6,7 +6,6 @@ namespace UnityEngine
 	public enum LogType
 	{
 		Error = 0,
-		Assert = 1,
 		Warning = 2,
 		Log = 3,
 		Exception = 4
@@ -14,25 +13,16 @@ namespace UnityEngine
 
 	public sealed class Debug
 	{
-		public static bool isDebugBuild { get { return true; } }
-
 		public static void Log(object message) { Write(message, LogType.Log, ""); }
-		public static void Log(object message, Object context) { Log(message); }
 		public static void LogWarning(object message) { Write(message, LogType.Warning, "Warning: "); }
 		public static void LogWarning(object message, Object context) { LogWarning(message); }
 		public static void LogError(object message) { Write(message, LogType.Error, "Error: "); }
-		public static void LogError(object message, Object context) { LogError(message); }
 
 		public static void LogException(Exception exception)
 		{
 			string text = exception.GetType().Name + ": " + exception.Message;
 			Write(text, LogType.Exception, "Exception: ", exception.StackTrace ?? "");
 		}
-
-		public static void DrawLine(Vector3 start, Vector3 end) { }
-		public static void DrawLine(Vector3 start, Vector3 end, Color color) { }
-		public static void DrawRay(Vector3 start, Vector3 dir) { }
-		public static void Break() { }
 
 		static void Write(object message, LogType type, string prefix)
 		{

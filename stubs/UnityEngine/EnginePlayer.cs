@@ -114,11 +114,6 @@ namespace UnityEngine
 
 		// A click on the GUI button with that text: the next frame calls every OnGUI once, and the
 		// GUI/GUILayout button drawn with that text returns true (a warning is logged if none is).
-		public static void PressButton(string label)
-		{
-			PressButton(label, 1);
-		}
-
 		// The nth button with that text in drawing order (two scripts may both draw "<").
 		public static void PressButton(string label, int nth)
 		{

@@ -41,15 +41,11 @@ namespace UnityEngine
 			set { m_Tag = value ?? "Untagged"; }
 		}
 
-		public bool CompareTag(string tag) { return m_Tag == tag; }
-
 		public int layer
 		{
 			get { return m_Layer; }
 			set { m_Layer = value; }
 		}
-
-		public bool activeSelf { get { return m_ActiveSelf; } }
 
 		public bool activeInHierarchy
 		{
@@ -128,29 +124,6 @@ namespace UnityEngine
 			return GetComponent(typeof(T)) as T;
 		}
 
-		public Component GetComponent(string type)
-		{
-			foreach (Component c in m_Components)
-				if (c.GetType().Name == type && !c.m_Destroyed)
-					return c;
-			return null;
-		}
-
-		public Component[] GetComponents(Type type)
-		{
-			List<Component> list = new List<Component>();
-			foreach (Component c in m_Components)
-				if (type.IsInstanceOfType(c) && !c.m_Destroyed)
-					list.Add(c);
-			return list.ToArray();
-		}
-
-		public T[] GetComponents<T>() where T : Component
-		{
-			return Array.ConvertAll(GetComponents(typeof(T)), c => (T)c);
-		}
-
-		public Component GetComponentInChildren(Type type) { return m_Transform.TreeComponent(type); }
 		public T GetComponentInChildren<T>() where T : Component { return m_Transform.TreeComponent<T>(); }
 		public T[] GetComponentsInChildren<T>() where T : Component { return m_Transform.TreeComponents<T>(false); }
 		public T[] GetComponentsInChildren<T>(bool includeInactive) where T : Component { return m_Transform.TreeComponents<T>(includeInactive); }
@@ -162,21 +135,10 @@ namespace UnityEngine
 		public Camera camera { get { return GetComponent<Camera>(); } }
 		public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
 		public AudioSource audio { get { return GetComponent<AudioSource>(); } }
-		public Light light { get { return GetComponent<Light>(); } }
 		public ParticleEmitter particleEmitter { get { return GetComponent<ParticleEmitter>(); } }
 		public GUIText guiText { get { return GetComponent<GUIText>(); } }
 
-		public void SendMessage(string methodName) { EnginePlayer.SendMessage(this, methodName, null, false, SendMessageOptions.RequireReceiver); }
-		public void SendMessage(string methodName, object value) { EnginePlayer.SendMessage(this, methodName, value, true, SendMessageOptions.RequireReceiver); }
 		public void SendMessage(string methodName, object value, SendMessageOptions options) { EnginePlayer.SendMessage(this, methodName, value, true, options); }
-		public void SendMessage(string methodName, SendMessageOptions options) { EnginePlayer.SendMessage(this, methodName, null, false, options); }
-		public void BroadcastMessage(string methodName) { BroadcastMessage(methodName, null, SendMessageOptions.RequireReceiver); }
-
-		public void BroadcastMessage(string methodName, object value, SendMessageOptions options)
-		{
-			foreach (Transform t in m_Transform.TreeComponents<Transform>(false))
-				EnginePlayer.SendMessage(t.gameObject, methodName, value, value != null, SendMessageOptions.DontRequireReceiver);
-		}
 
 		public static GameObject Find(string name) { return EnginePlayer.FindGameObject(name); }
 
@@ -186,17 +148,6 @@ namespace UnityEngine
 				if (go.m_Tag == tag && go.activeInHierarchy)
 					return go;
 			return null;
-		}
-
-		public static GameObject FindGameObjectWithTag(string tag) { return FindWithTag(tag); }
-
-		public static GameObject[] FindGameObjectsWithTag(string tag)
-		{
-			List<GameObject> list = new List<GameObject>();
-			foreach (GameObject go in EnginePlayer.SceneObjects())
-				if (go.m_Tag == tag && go.activeInHierarchy)
-					list.Add(go);
-			return list.ToArray();
 		}
 	}
 

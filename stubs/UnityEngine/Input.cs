@@ -22,11 +22,9 @@ namespace UnityEngine
 
 		public static Vector3 mousePosition { get { return s_MousePosition; } }
 		public static bool anyKey { get { return s_KeysHeld.Count > 0 || s_Button; } }
-		public static bool anyKeyDown { get { return s_KeysDown.Count > 0 || s_ButtonDown; } }
 		public static bool multiTouchEnabled { get; set; }
 		// A desktop host: no touches.
 		public static int touchCount { get { return 0; } }
-		public static Touch[] touches { get { return new Touch[0]; } }
 
 		public static Touch GetTouch(int index)
 		{
@@ -39,7 +37,6 @@ namespace UnityEngine
 		public static bool GetMouseButton(int button) { return button == 0 && s_Button; }
 		public static bool GetMouseButtonDown(int button) { return button == 0 && s_ButtonDown; }
 		public static bool GetMouseButtonUp(int button) { return button == 0 && s_ButtonUp; }
-		public static bool GetButtonDown(string buttonName) { return false; }
 
 		public static float GetAxis(string axisName)
 		{
@@ -124,77 +121,32 @@ namespace UnityEngine
 
 	public struct Touch
 	{
-		internal int m_FingerId;
 		internal Vector2 m_Position;
 		internal Vector2 m_PositionDelta;
 		internal TouchPhase m_Phase;
 
-		public int fingerId { get { return m_FingerId; } }
 		public Vector2 position { get { return m_Position; } }
 		public Vector2 deltaPosition { get { return m_PositionDelta; } }
 		public TouchPhase phase { get { return m_Phase; } }
-		public int tapCount { get { return 1; } }
 	}
 
 	public enum TouchPhase
 	{
 		Began = 0,
 		Moved = 1,
-		Stationary = 2,
 		Ended = 3,
 		Canceled = 4
 	}
 
 	public enum KeyCode
 	{
-		None = 0,
-		Backspace = 8,
-		Tab = 9,
-		Return = 13,
 		Escape = 27,
-		Space = 32,
-		Alpha0 = 48,
 		Alpha1 = 49,
 		Alpha2 = 50,
-		Alpha3 = 51,
-		Alpha4 = 52,
-		Alpha5 = 53,
-		Alpha6 = 54,
-		Alpha7 = 55,
-		Alpha8 = 56,
-		Alpha9 = 57,
-		A = 97,
-		B = 98,
-		C = 99,
-		D = 100,
-		E = 101,
-		F = 102,
-		G = 103,
-		H = 104,
-		I = 105,
-		J = 106,
-		K = 107,
-		L = 108,
-		M = 109,
-		N = 110,
-		O = 111,
-		P = 112,
 		Q = 113,
-		R = 114,
-		S = 115,
-		T = 116,
-		U = 117,
-		V = 118,
-		W = 119,
-		X = 120,
-		Y = 121,
-		Z = 122,
 		UpArrow = 273,
 		DownArrow = 274,
 		RightArrow = 275,
-		LeftArrow = 276,
-		F1 = 282,
-		Mouse0 = 323,
-		Mouse1 = 324
+		LeftArrow = 276
 	}
 }

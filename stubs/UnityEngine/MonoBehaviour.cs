@@ -10,8 +10,6 @@ namespace UnityEngine
 		internal bool m_Awoken;
 		internal bool m_Started;
 
-		public bool useGUILayout = true;
-
 		public Coroutine StartCoroutine(IEnumerator routine)
 		{
 			return Coroutines.Start(this, routine, null);
@@ -31,25 +29,11 @@ namespace UnityEngine
 			return Coroutines.Start(this, routine, methodName);
 		}
 
-		public Coroutine StartCoroutine_Auto(IEnumerator routine) { return StartCoroutine(routine); }
-
 		public void StopCoroutine(string methodName) { Coroutines.Stop(this, methodName); }
 
 		public void StopAllCoroutines() { Coroutines.Stop(this, null); }
 
 		public void Invoke(string methodName, float time) { Coroutines.AddInvoke(this, methodName, time, -1f); }
-
-		public void InvokeRepeating(string methodName, float time, float repeatRate) { Coroutines.AddInvoke(this, methodName, time, repeatRate); }
-
-		public void CancelInvoke() { Coroutines.CancelInvoke(this, null); }
-
-		public void CancelInvoke(string methodName) { Coroutines.CancelInvoke(this, methodName); }
-
-		public bool IsInvoking() { return Coroutines.IsInvoking(this, null); }
-
-		public bool IsInvoking(string methodName) { return Coroutines.IsInvoking(this, methodName); }
-
-		public static void print(object message) { Debug.Log(message); }
 	}
 
 	public class YieldInstruction
@@ -79,12 +63,8 @@ namespace UnityEngine
 	public class AsyncOperation : YieldInstruction
 	{
 		internal bool m_Done;
-		float m_Progress;
 
 		public bool isDone { get { return m_Done; } }
-		public float progress { get { return m_Done ? 1f : m_Progress; } }
-		public int priority { get; set; }
-		public bool allowSceneActivation { get; set; } = true;
 	}
 
 	// The coroutine and Invoke scheduler the frame loop drives.
@@ -279,11 +259,6 @@ namespace UnityEngine
 		internal static void CancelInvoke(MonoBehaviour owner, string methodName)
 		{
 			s_Invokes.RemoveAll(e => (object)e.owner == (object)owner && (methodName == null || e.methodName == methodName));
-		}
-
-		internal static bool IsInvoking(MonoBehaviour owner, string methodName)
-		{
-			return s_Invokes.Exists(e => (object)e.owner == (object)owner && (methodName == null || e.methodName == methodName));
 		}
 
 		internal static void RunInvokes()

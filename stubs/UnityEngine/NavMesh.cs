@@ -7,47 +7,24 @@ namespace UnityEngine
 	public struct NavMeshHit
 	{
 		internal Vector3 m_Position;
-		internal Vector3 m_Normal;
-		internal float m_Distance;
 		internal int m_Mask;
-		internal bool m_Hit;
 
 		public Vector3 position { get { return m_Position; } set { m_Position = value; } }
-		public Vector3 normal { get { return m_Normal; } set { m_Normal = value; } }
-		public float distance { get { return m_Distance; } set { m_Distance = value; } }
 		public int mask { get { return m_Mask; } set { m_Mask = value; } }
-		public bool hit { get { return m_Hit; } set { m_Hit = value; } }
-	}
-
-	public enum NavMeshPathStatus
-	{
-		PathComplete = 0,
-		PathPartial = 1,
-		PathInvalid = 2
 	}
 
 	public sealed class NavMeshPath
 	{
 		internal Vector3[] m_Corners = new Vector3[0];
-		internal NavMeshPathStatus m_Status = NavMeshPathStatus.PathInvalid;
 
 		public NavMeshPath() { }
 
 		public Vector3[] corners { get { return (Vector3[])m_Corners.Clone(); } }
-		public NavMeshPathStatus status { get { return m_Status; } }
-
-		public void ClearCorners()
-		{
-			m_Corners = new Vector3[0];
-			m_Status = NavMeshPathStatus.PathInvalid;
-		}
 	}
 
 	public sealed class NavMesh
 	{
 		// Without mesh data every point is walkable, on layer 0 ("Default").
-		public const int AllAreas = -1;
-
 		static List<string> s_Layers = new List<string> { "Default", "Not Walkable", "Jump" };
 
 		// Areas a scene marks with a layer of its own, as a baked mesh holds them: boxes (height
@@ -97,19 +74,12 @@ namespace UnityEngine
 			hit = new NavMeshHit();
 			hit.m_Position = sourcePosition;
 			hit.m_Mask = 1;
-			hit.m_Hit = true;
 			return true;
-		}
-
-		public static bool SamplePosition(Vector3 sourcePosition, out NavMeshHit hit, float maxDistance, int allowedMask)
-		{
-			return FindClosestEdge(sourcePosition, out hit, allowedMask);
 		}
 
 		public static bool CalculatePath(Vector3 sourcePosition, Vector3 targetPosition, int passableMask, NavMeshPath path)
 		{
 			path.m_Corners = new Vector3[] { sourcePosition, targetPosition };
-			path.m_Status = NavMeshPathStatus.PathComplete;
 			return true;
 		}
 	}
@@ -124,27 +94,13 @@ namespace UnityEngine
 		bool m_HasNext;
 
 		public float speed = 3.5f;
-		public float angularSpeed = 120f;
-		public float acceleration = 8f;
 		public float stoppingDistance;
-		public float radius = 0.5f;
-		public float height = 2f;
-		public float baseOffset;
-		public bool autoBraking = true;
-		public bool autoRepath = true;
 		public int walkableMask = -1;
-		public int avoidancePriority = 50;
 		public bool updatePosition = true;
 		public bool updateRotation = true;
 
 		public bool hasPath { get { return m_HasPath; } }
-		public bool pathPending { get { return false; } }
-		public bool isOnOffMeshLink { get { return false; } }
-		public bool isPathStale { get { return false; } }
-		public NavMeshPathStatus pathStatus { get { return m_HasPath ? NavMeshPathStatus.PathComplete : NavMeshPathStatus.PathInvalid; } }
 		public Vector3 velocity { get { return m_Velocity; } set { m_Velocity = value; } }
-		public Vector3 desiredVelocity { get { return m_Velocity; } }
-		public Vector3 steeringTarget { get { return m_Destination; } }
 
 		public Vector3 nextPosition
 		{
@@ -161,26 +117,6 @@ namespace UnityEngine
 		{
 			get { return m_HasPath ? m_Destination : transform.position; }
 			set { SetDestination(value); }
-		}
-
-		public float remainingDistance
-		{
-			get { return m_HasPath ? Vector3.Distance(nextPosition, m_Destination) : 0f; }
-		}
-
-		public NavMeshPath path
-		{
-			get
-			{
-				NavMeshPath p = new NavMeshPath();
-				if (m_HasPath)
-				{
-					p.m_Corners = new Vector3[] { nextPosition, m_Destination };
-					p.m_Status = NavMeshPathStatus.PathComplete;
-				}
-				return p;
-			}
-			set { SetPath(value); }
 		}
 
 		public bool SetDestination(Vector3 target)
@@ -219,13 +155,6 @@ namespace UnityEngine
 
 		public void Resume() { m_Stopped = false; }
 
-		public bool Warp(Vector3 newPosition)
-		{
-			transform.position = newPosition;
-			m_NextPosition = newPosition;
-			return true;
-		}
-
 		// The point maxDistance along the path and the mask of the area there; true when the path ends before it.
 		public bool SamplePathPosition(int passableMask, float maxDistance, out NavMeshHit hit)
 		{
@@ -234,19 +163,8 @@ namespace UnityEngine
 			Vector3 to = m_HasPath ? m_Destination : from;
 			float d = Vector3.Distance(from, to);
 			hit.m_Position = Vector3.MoveTowards(from, to, maxDistance);
-			hit.m_Distance = Math.Min(d, maxDistance);
 			hit.m_Mask = NavMesh.MaskAt(hit.m_Position);
-			hit.m_Hit = d <= maxDistance;
 			return d <= maxDistance;
-		}
-
-		public bool FindClosestEdge(out NavMeshHit hit) { return NavMesh.FindClosestEdge(nextPosition, out hit, walkableMask); }
-
-		public void Move(Vector3 offset)
-		{
-			nextPosition = nextPosition + offset;
-			if (updatePosition)
-				transform.position = m_NextPosition;
 		}
 
 		// One frame of straight-line walking at speed; the path ends on arrival.

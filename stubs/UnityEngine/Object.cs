@@ -43,8 +43,6 @@ namespace UnityEngine
 
 		public override int GetHashCode() { return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(this); }
 
-		public int GetInstanceID() { return GetHashCode(); }
-
 		public override string ToString() { return name + " (" + GetType().Name + ")"; }
 
 		public static Object Instantiate(Object original)
@@ -58,8 +56,6 @@ namespace UnityEngine
 		}
 
 		public static void Destroy(Object obj) { EnginePlayer.DestroyLater(obj); }
-
-		public static void Destroy(Object obj, float t) { EnginePlayer.DestroyLater(obj); }
 
 		public static void DestroyImmediate(Object obj) { EnginePlayer.DestroyNow(obj); }
 
@@ -132,7 +128,4 @@ namespace UnityEngine
 		public Type m_Type0;
 		public RequireComponent(Type requiredComponent) { m_Type0 = requiredComponent; }
 	}
-
-	[AttributeUsage(AttributeTargets.Class)]
-	public sealed class ExecuteInEditMode : Attribute { }
 }

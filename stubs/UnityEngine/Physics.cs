@@ -10,58 +10,19 @@ namespace UnityEngine
 		public Vector3 center = Vector3.zero;
 		public Vector3 size = Vector3.one;
 		public bool isTrigger;
-		public PhysicMaterial material;
-		public PhysicMaterial sharedMaterial;
 
 		public virtual Bounds bounds { get { return Physics.WorldBounds(transform, center, size); } }
 
 		public Rigidbody attachedRigidbody { get { return GetComponentInParent<Rigidbody>(); } }
-
-		public bool Raycast(Ray ray, out RaycastHit hitInfo, float distance)
-		{
-			hitInfo = new RaycastHit();
-			float d;
-			if (!m_Destroyed && bounds.IntersectRay(ray, out d) && d <= distance)
-			{
-				hitInfo = Physics.MakeHit(this, ray, d);
-				return true;
-			}
-			return false;
-		}
 	}
 
 	public class BoxCollider : Collider
 	{
 	}
 
-	public class SphereCollider : Collider
-	{
-		public float radius
-		{
-			get { return size.x * 0.5f; }
-			set { size = Vector3.one * (value * 2f); }
-		}
-	}
-
-	public class CapsuleCollider : Collider
-	{
-		public float radius
-		{
-			get { return size.x * 0.5f; }
-			set { size = new Vector3(value * 2f, size.y, value * 2f); }
-		}
-
-		public float height
-		{
-			get { return size.y; }
-			set { size = new Vector3(size.x, value, size.z); }
-		}
-	}
-
 	public class MeshCollider : Collider
 	{
 		public Mesh sharedMesh;
-		public bool convex;
 
 		// The mesh's box when it has vertices, else the collider's center/size.
 		public override Bounds bounds
@@ -78,34 +39,20 @@ namespace UnityEngine
 		}
 	}
 
-	public sealed class PhysicMaterial : Object
-	{
-	}
-
 	public enum ForceMode
 	{
 		Force = 0,
 		Impulse = 1,
-		VelocityChange = 2,
-		Acceleration = 5
+		VelocityChange = 2
 	}
 
 	public sealed class Rigidbody : Component
 	{
 		public Vector3 velocity;
-		public Vector3 angularVelocity;
 		public float mass = 1f;
 		public float drag;
-		public float angularDrag = 0.05f;
 		public bool useGravity = true;
 		public bool isKinematic;
-		public bool freezeRotation;
-
-		public Vector3 position
-		{
-			get { return transform.position; }
-			set { transform.position = value; }
-		}
 
 		public Quaternion rotation
 		{
@@ -113,7 +60,6 @@ namespace UnityEngine
 			set { transform.rotation = value; }
 		}
 
-		public void MovePosition(Vector3 position) { transform.position = position; }
 		public void MoveRotation(Quaternion rot) { transform.rotation = rot; }
 
 		public void AddForce(Vector3 force, ForceMode mode)
@@ -128,27 +74,17 @@ namespace UnityEngine
 				velocity += force * Time.fixedDeltaTime;
 		}
 
-		public void AddForce(Vector3 force) { AddForce(force, ForceMode.Force); }
 		public void AddForce(float x, float y, float z, ForceMode mode) { AddForce(new Vector3(x, y, z), mode); }
 		public void AddRelativeForce(Vector3 force, ForceMode mode) { AddForce(transform.rotation * force, mode); }
 		public void AddRelativeForce(float x, float y, float z, ForceMode mode) { AddRelativeForce(new Vector3(x, y, z), mode); }
 		public void AddForceAtPosition(Vector3 force, Vector3 position, ForceMode mode) { AddForce(force, mode); }
-		public void AddTorque(Vector3 torque, ForceMode mode) { }
-		public void Sleep() { }
-		public void WakeUp() { }
 	}
 
 	public struct ContactPoint
 	{
 		internal Vector3 m_Point;
-		internal Vector3 m_Normal;
-		internal Collider m_ThisCollider;
-		internal Collider m_OtherCollider;
 
 		public Vector3 point { get { return m_Point; } }
-		public Vector3 normal { get { return m_Normal; } }
-		public Collider thisCollider { get { return m_ThisCollider; } }
-		public Collider otherCollider { get { return m_OtherCollider; } }
 	}
 
 	// What OnCollisionEnter/Stay/Exit receive; the host or a test builds one when it sends the message.
@@ -156,7 +92,6 @@ namespace UnityEngine
 	{
 		public Collider collider;
 		public ContactPoint[] contacts = new ContactPoint[0];
-		public Vector3 relativeVelocity;
 
 		public Collision() { }
 
@@ -165,36 +100,22 @@ namespace UnityEngine
 			collider = other;
 			ContactPoint c = new ContactPoint();
 			c.m_Point = point;
-			c.m_OtherCollider = other;
 			contacts = new ContactPoint[] { c };
 		}
-
-		public Transform transform { get { return collider == null ? null : collider.transform; } }
-		public GameObject gameObject { get { return collider == null ? null : collider.gameObject; } }
-		public Rigidbody rigidbody { get { return collider == null ? null : collider.attachedRigidbody; } }
 	}
 
 	public struct RaycastHit
 	{
 		internal Vector3 m_Point;
-		internal Vector3 m_Normal;
 		internal float m_Distance;
 		internal Collider m_Collider;
 
 		public Vector3 point { get { return m_Point; } set { m_Point = value; } }
-		public Vector3 normal { get { return m_Normal; } set { m_Normal = value; } }
-		public float distance { get { return m_Distance; } set { m_Distance = value; } }
 		public Collider collider { get { return m_Collider; } }
-		public Transform transform { get { return m_Collider == null ? null : m_Collider.transform; } }
-		public Rigidbody rigidbody { get { return m_Collider == null ? null : m_Collider.attachedRigidbody; } }
 	}
 
 	public sealed class Physics
 	{
-		public const int IgnoreRaycastLayer = 4;
-		public const int DefaultRaycastLayers = -5;
-		public const int AllLayers = -1;
-
 		public static Vector3 gravity = new Vector3(0f, -9.81f, 0f);
 
 		// The world axis-aligned box of a local box under a transform.
@@ -290,7 +211,6 @@ namespace UnityEngine
 			hit.m_Collider = c;
 			hit.m_Distance = distance;
 			hit.m_Point = ray.GetPoint(distance);
-			hit.m_Normal = -ray.direction;
 			return hit;
 		}
 
@@ -316,27 +236,11 @@ namespace UnityEngine
 			return hits.ToArray();
 		}
 
-		public static RaycastHit[] RaycastAll(Ray ray) { return RaycastAll(ray, float.PositiveInfinity, DefaultRaycastLayers); }
-		public static RaycastHit[] RaycastAll(Ray ray, float distance) { return RaycastAll(ray, distance, DefaultRaycastLayers); }
-		public static RaycastHit[] RaycastAll(Vector3 origin, Vector3 direction, float distance, int layerMask) { return RaycastAll(new Ray(origin, direction), distance, layerMask); }
-
 		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float distance, int layerMask)
 		{
 			RaycastHit[] hits = RaycastAll(ray, distance, layerMask);
 			hitInfo = hits.Length > 0 ? hits[0] : new RaycastHit();
 			return hits.Length > 0;
 		}
-
-		public static bool Raycast(Ray ray, out RaycastHit hitInfo) { return Raycast(ray, out hitInfo, float.PositiveInfinity, DefaultRaycastLayers); }
-		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float distance) { return Raycast(ray, out hitInfo, distance, DefaultRaycastLayers); }
-		public static bool Raycast(Ray ray) { return Raycast(ray, float.PositiveInfinity, DefaultRaycastLayers); }
-		public static bool Raycast(Ray ray, float distance) { return Raycast(ray, distance, DefaultRaycastLayers); }
-		public static bool Raycast(Ray ray, float distance, int layerMask) { RaycastHit h; return Raycast(ray, out h, distance, layerMask); }
-		public static bool Raycast(Vector3 origin, Vector3 direction) { return Raycast(new Ray(origin, direction)); }
-		public static bool Raycast(Vector3 origin, Vector3 direction, float distance) { return Raycast(new Ray(origin, direction), distance); }
-		public static bool Raycast(Vector3 origin, Vector3 direction, float distance, int layerMask) { return Raycast(new Ray(origin, direction), distance, layerMask); }
-		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo) { return Raycast(new Ray(origin, direction), out hitInfo); }
-		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float distance) { return Raycast(new Ray(origin, direction), out hitInfo, distance); }
-		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float distance, int layerMask) { return Raycast(new Ray(origin, direction), out hitInfo, distance, layerMask); }
 	}
 }

@@ -83,7 +83,6 @@ namespace UnityEngine
 
 		public static void SetInt(string key, int value) { Set(key, value); }
 		public static void SetFloat(string key, float value) { Set(key, value); }
-		public static void SetString(string key, string value) { Set(key, value ?? ""); }
 
 		public static int GetInt(string key) { return GetInt(key, 0); }
 
@@ -93,34 +92,16 @@ namespace UnityEngine
 			return Values.TryGetValue(key, out v) && v is int ? (int)v : defaultValue;
 		}
 
-		public static float GetFloat(string key) { return GetFloat(key, 0f); }
-
 		public static float GetFloat(string key, float defaultValue)
 		{
 			object v;
 			return Values.TryGetValue(key, out v) && v is float ? (float)v : defaultValue;
 		}
 
-		public static string GetString(string key) { return GetString(key, ""); }
-
-		public static string GetString(string key, string defaultValue)
-		{
-			object v;
-			return Values.TryGetValue(key, out v) && v is string ? (string)v : defaultValue;
-		}
-
-		public static bool HasKey(string key) { return Values.ContainsKey(key); }
-
 		public static void DeleteKey(string key)
 		{
 			if (Values.Remove(key))
 				Save();
-		}
-
-		public static void DeleteAll()
-		{
-			Values.Clear();
-			Save();
 		}
 	}
 }

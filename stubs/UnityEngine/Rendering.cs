@@ -9,9 +9,6 @@ namespace UnityEngine
 		// Local box the bounds come from when there is no mesh (the host may lay it out).
 		public Vector3 center = Vector3.zero;
 		public Vector3 size = Vector3.one;
-		public bool castShadows;
-		public bool receiveShadows;
-		public int sortingOrder;
 
 		public Material material
 		{
@@ -29,20 +26,6 @@ namespace UnityEngine
 			get { return material; }
 			set { m_Material = value; }
 		}
-
-		public Material[] materials
-		{
-			get { return new Material[] { material }; }
-			set { m_Material = value != null && value.Length > 0 ? value[0] : null; }
-		}
-
-		public Material[] sharedMaterials
-		{
-			get { return materials; }
-			set { materials = value; }
-		}
-
-		public bool isVisible { get { return enabled && gameObject.activeInHierarchy; } }
 
 		public Bounds bounds
 		{
@@ -64,11 +47,6 @@ namespace UnityEngine
 	}
 
 	public class SkinnedMeshRenderer : Renderer
-	{
-		public Mesh sharedMesh;
-	}
-
-	public class LineRenderer : Renderer
 	{
 	}
 
@@ -105,8 +83,6 @@ namespace UnityEngine
 		public Color[] colors = new Color[0];
 
 		public Mesh() { }
-
-		public int vertexCount { get { return vertices.Length; } }
 
 		public Bounds bounds
 		{
@@ -146,12 +122,6 @@ namespace UnityEngine
 
 	public sealed class Shader : Object
 	{
-		public static Shader Find(string name)
-		{
-			Shader s = new Shader();
-			s.name = name;
-			return s;
-		}
 	}
 
 	public class Material : Object
@@ -160,26 +130,10 @@ namespace UnityEngine
 		public Color color = Color.white;
 		public Texture mainTexture;
 		public Vector2 mainTextureScale = Vector2.one;
-		public Vector2 mainTextureOffset = Vector2.zero;
-		public int renderQueue;
 
 		public Material(Shader shader) { this.shader = shader; }
 
-		public Material(Material source)
-		{
-			shader = source.shader;
-			color = source.color;
-			mainTexture = source.mainTexture;
-			mainTextureScale = source.mainTextureScale;
-			mainTextureOffset = source.mainTextureOffset;
-		}
-
 		internal Material() { }
-
-		public void SetColor(string propertyName, Color c) { if (propertyName == "_Color") color = c; }
-		public Color GetColor(string propertyName) { return color; }
-		public void SetFloat(string propertyName, float value) { }
-		public void SetTexture(string propertyName, Texture t) { if (propertyName == "_MainTex") mainTexture = t; }
 	}
 
 	public class Texture : Object
@@ -189,35 +143,16 @@ namespace UnityEngine
 
 		public virtual int width { get { return m_Width; } set { m_Width = value; } }
 		public virtual int height { get { return m_Height; } set { m_Height = value; } }
-		public FilterMode filterMode;
-		public TextureWrapMode wrapMode;
-	}
-
-	public enum FilterMode
-	{
-		Point = 0,
-		Bilinear = 1,
-		Trilinear = 2
-	}
-
-	public enum TextureWrapMode
-	{
-		Repeat = 0,
-		Clamp = 1
 	}
 
 	public enum TextureFormat
 	{
-		Alpha8 = 1,
 		RGB24 = 3,
-		RGBA32 = 4,
-		ARGB32 = 5
+		RGBA32 = 4
 	}
 
 	public enum RenderTextureFormat
 	{
-		ARGB32 = 0,
-		Depth = 1,
 		Default = 7
 	}
 
@@ -308,13 +243,8 @@ namespace UnityEngine
 			s.Write(b, 0, b.Length);
 		}
 
-		public void Apply() { }
 		public void Apply(bool updateMipmaps) { }
-		public void ReadPixels(Rect source, int destX, int destY) { }
 		public void ReadPixels(Rect source, int destX, int destY, bool recalculateMipMaps) { }
-		public void SetPixel(int x, int y, Color color) { }
-		public Color GetPixel(int x, int y) { return Color.clear; }
-		public void Resize(int width, int height) { m_Width = width; m_Height = height; }
 	}
 
 	public sealed class RenderTexture : Texture
@@ -335,36 +265,18 @@ namespace UnityEngine
 		public static void ReleaseTemporary(RenderTexture temp) { }
 	}
 
-	public enum LightType
-	{
-		Spot = 0,
-		Directional = 1,
-		Point = 2
-	}
-
 	public sealed class Light : Behaviour
 	{
 		public Color color = Color.white;
-		public float intensity = 1f;
-		public float range = 10f;
-		public LightType type = LightType.Point;
 	}
 
 	public sealed class RenderSettings
 	{
 		public static Color ambientLight = new Color(0.2f, 0.2f, 0.2f, 1f);
-		public static bool fog;
 	}
 
 	public sealed class Gizmos
 	{
-		public static Color color;
 		public static void DrawWireCube(Vector3 center, Vector3 size) { }
-		public static void DrawLine(Vector3 from, Vector3 to) { }
-	}
-
-	public sealed class Projector : Behaviour
-	{
-		public Material material;
 	}
 }

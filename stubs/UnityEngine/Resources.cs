@@ -11,9 +11,6 @@ namespace UnityEngine
 	public sealed class TextAsset : Object
 	{
 		internal string m_Text = "";
-
-		public string text { get { return m_Text; } }
-		public byte[] bytes { get { return System.Text.Encoding.UTF8.GetBytes(m_Text); } }
 	}
 
 	public sealed class Resources
@@ -23,8 +20,6 @@ namespace UnityEngine
 		internal static void Clear() { s_Loaded.Clear(); }
 
 		public static Object Load(string path) { return Load(path, typeof(Object)); }
-
-		public static T Load<T>(string path) where T : Object { return Load(path, typeof(T)) as T; }
 
 		// A registered prefab (or its component of the type), a data file "<path>.json" read into the
 		// type's fields, a blank placeholder for audio, textures and materials; else null.
@@ -113,8 +108,6 @@ namespace UnityEngine
 			op.m_Done = true;
 			return op;
 		}
-
-		public static void UnloadAsset(Object assetToUnload) { }
 	}
 
 	// Reads a JSON value into a type's public and [SerializeField] fields (settable properties as a fallback).

@@ -5,7 +5,6 @@ using UnityEngine;
 public class SpriteText : MonoBehaviour
 {
 	string text = "";
-	Camera renderCamera;
 
 	public Vector3 screenPos;
 	public float characterSize = 1f;
@@ -18,9 +17,7 @@ public class SpriteText : MonoBehaviour
 		set { text = value ?? ""; }
 	}
 
-	public Camera RenderCamera { get { return renderCamera; } }
-
-	public void SetCamera(Camera c) { renderCamera = c; }
+	public void SetCamera(Camera c) { }
 
 	public void SetCharacterSize(float size) { characterSize = size; }
 

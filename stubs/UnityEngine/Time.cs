@@ -13,9 +13,7 @@ namespace UnityEngine
 
 		public static float deltaTime { get { return s_DeltaTime; } }
 		public static float time { get { return s_Time; } }
-		public static float fixedTime { get { return s_FixedTime; } }
 		public static float fixedDeltaTime { get { return 0.02f; } }
-		public static float unscaledDeltaTime { get { return EnginePlayer.FrameTime; } }
 		public static float realtimeSinceStartup { get { return s_Realtime; } }
 		public static float timeSinceLevelLoad { get { return s_TimeSinceLevelLoad; } }
 		public static int frameCount { get { return s_FrameCount; } }

@@ -7,7 +7,6 @@ namespace UnityEngine
 {
 	public enum Space
 	{
-		World = 0,
 		Self = 1
 	}
 
@@ -92,10 +91,6 @@ namespace UnityEngine
 			}
 		}
 
-		public int childCount { get { return m_Children.Count; } }
-
-		public void SetParent(Transform p) { SetParent(p, true); }
-
 		public void SetParent(Transform p, bool worldPositionStays)
 		{
 			if ((object)p == (object)m_Parent)
@@ -134,9 +129,6 @@ namespace UnityEngine
 		}
 
 		public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
-		public Vector3 InverseTransformDirection(Vector3 d) { return Quaternion.Inverse(rotation) * d; }
-
-		public void Translate(Vector3 translation) { Translate(translation, Space.Self); }
 
 		public void Translate(Vector3 translation, Space relativeTo)
 		{
@@ -144,23 +136,6 @@ namespace UnityEngine
 		}
 
 		public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z), Space.Self); }
-		public void Translate(float x, float y, float z, Space relativeTo) { Translate(new Vector3(x, y, z), relativeTo); }
-
-		public void Rotate(Vector3 eulerAngles) { Rotate(eulerAngles, Space.Self); }
-
-		public void Rotate(Vector3 eulerAngles, Space relativeTo)
-		{
-			Quaternion q = Quaternion.Euler(eulerAngles);
-			if (relativeTo == Space.Self)
-				m_LocalRotation = m_LocalRotation * q;
-			else
-				rotation = q * rotation;
-		}
-
-		public void Rotate(float x, float y, float z) { Rotate(new Vector3(x, y, z), Space.Self); }
-
-		public void LookAt(Vector3 worldPosition) { rotation = Quaternion.LookRotation(worldPosition - position); }
-		public void LookAt(Transform target) { LookAt(target.position); }
 
 		public Transform GetChild(int index) { return m_Children[index]; }
 		public int GetChildCount() { return m_Children.Count; }
@@ -188,20 +163,6 @@ namespace UnityEngine
 		}
 
 		public Transform FindChild(string name) { return Find(name); }
-
-		public bool IsChildOf(Transform p)
-		{
-			for (Transform t = this; (object)t != null; t = t.m_Parent)
-				if ((object)t == (object)p)
-					return true;
-			return false;
-		}
-
-		public void DetachChildren()
-		{
-			foreach (Transform c in m_Children.ToArray())
-				c.parent = null;
-		}
 
 		public IEnumerator GetEnumerator() { return new List<Transform>(m_Children).GetEnumerator(); }
 
