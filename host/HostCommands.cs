@@ -207,6 +207,12 @@ namespace Host
 			Vector3 p;
 			if (!Locate(name, out p))
 				return "nothing clickable named " + name;
+			return Press(p);
+		}
+
+		/// <summary>The mouse pressed at that screen point for a frame and released.</summary>
+		static string Press(Vector3 p)
+		{
 			EnginePlayer.SetMouse(p, true);
 			Frame();
 			EnginePlayer.SetMouse(p, false);
@@ -248,13 +254,7 @@ namespace Host
 			if (go == null || Camera.main == null)
 				return "nothing named " + name;
 			Vector3 p = Camera.main.WorldToScreenPoint(go.collider != null ? go.collider.bounds.center : go.transform.position);
-			p = new Vector3(p.x + dx, p.y + dy, 0);
-			EnginePlayer.SetMouse(p, true);
-			Frame();
-			EnginePlayer.SetMouse(p, false);
-			Frame();
-			Frames(FramesAfterCommand);
-			return "";
+			return Press(new Vector3(p.x + dx, p.y + dy, 0));
 		}
 
 		/// <summary>Press on the object, move by (dx, dy) screen pixels over ten frames, release.</summary>
