@@ -830,8 +830,8 @@ public class AdventureManager : MonoBehaviour {
 	{
 		GameObject prefab = null;
 		
-		// For external items prefab is never assigned, so the component lookup below runs on a
-		// null object.
+		// External items are loaded from their file and instantiated; others are found in the
+		// scene by name.
 		if (item.external) {
 			if (string.IsNullOrEmpty(item.file)) 
 			{
@@ -839,6 +839,14 @@ public class AdventureManager : MonoBehaviour {
 					Debug.LogError("[AdventureManager] InstallItem: Cannot find external object " + item.symbol + " (" + item.id + ")");
 				return;
 			}
+			prefab = resourceManager.LoadLocalizedPrefab(item.file);
+			if (prefab == null)
+			{
+				if (Debugger.DebugLog)
+					Debug.LogError("[AdventureManager] InstallItem: Cannot find external object " + item.symbol + " (" + item.id + ")");
+				return;
+			}
+			prefab = Instantiate(prefab) as GameObject;
 		} else {
 			if (!string.IsNullOrEmpty(item.file)) {
 				prefab = GameObject.Find(item.file);
