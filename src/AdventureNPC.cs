@@ -1103,6 +1103,12 @@ public class AdventureNPC : BaseAdventureItem
         }
         else
         {
+            if (startRot == null)
+            {
+                startRot = transform;
+                rotElapsed = 0f;
+            }
+
             if (WantRotate(0.999f, rotTarget))
             {
                 if (headCtrl != null)
@@ -1123,6 +1129,7 @@ public class AdventureNPC : BaseAdventureItem
 
                 isMoving = false;
                 isRotating = false;
+                startRot = null;
                 anim.Blend(idleState.name, 1, 0.3f);
                 anim.Blend(walkState.name, 0, 0.1f);
                 if (runState != null)
