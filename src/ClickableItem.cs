@@ -45,7 +45,7 @@ public class ClickableItem : MonoBehaviour
 
     public void HandleInput(InputPhase input, BrodcastCollider b)
     {
-        if (input == InputPhase.Began)
+        if (input == InputPhase.InputBegan)
         {
             // Clicks are ignored while any animation is still playing, so a state cannot change
             // mid-motion.
