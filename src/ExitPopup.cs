@@ -14,8 +14,10 @@ public class ExitPopup : MonoBehaviour
 
 	public void OnShow()
 	{
-		// Handlers are added on every OnShow and never removed here, so each extra show adds
-		// another subscription.
+		// Handlers are removed before being added on every OnShow, so each show keeps a single
+		// subscription.
+		dialogBtn[(int)Button.YES].Input -= HandleButtonInput;
+		dialogBtn[(int)Button.NO].Input -= HandleButtonInput;
 		dialogBtn[(int)Button.YES].Input += HandleButtonInput;
 		dialogBtn[(int)Button.NO].Input += HandleButtonInput;
 		

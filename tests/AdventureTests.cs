@@ -245,8 +245,11 @@ public class AdventureTests
 		NewGameIn(2);
 		Play.Do("click KOSZ", "wait 4.5");
 		Vector3 at = Hero.transform.position;
-		Play.Do("click Pauza", "wait 1", "click Wyjdz", "wait 1", "click Tak", "wait 3");
+		// No first: the popup shown again answers Yes once, so the game leaves once.
+		Play.Do("click Pauza", "wait 1", "click Wyjdz", "wait 1", "click Nie", "wait 2");
+		Play.Do("click Wyjdz", "wait 1", "click Tak", "wait 3");
 		Assert.Equal("00MainMenu", Application.loadedLevelName);
+		Assert.Single(EnginePlayer.LogLines, l => l == "[AdventureManager] ChangeScene 666");
 		Assert.Equal(2, SavedLocation(2));
 		Assert.True(new FileInfo(Path.Combine(Play.Data, "screenSave2.png")).Length > 0);
 		Play.Do("click Play", "wait 1.5", "click Motyl", "wait 3");
