@@ -67,7 +67,8 @@ public class Fade : MonoBehaviour
         animation.Play(animationNames[fadeType]);
         enabled = setVolumeWithFade;
 
-        volume = sndSys.MasterVolume;
+        if (fadeType == FadeOut)
+            volume = sndSys.MasterVolume;
 
         // When the game is paused the animation does not advance. The manager plays it and FadeEnd
         // waits in real time instead.

@@ -129,6 +129,19 @@ public class RulesTests
 	}
 
 	[Fact]
+	public void Sound_AStoryFadeOutThenInBringsTheMasterVolumeBack()
+	{
+		StoryScene("02ciocia");
+		RootCutscene fades = new RootCutscene(Cutscene.IgnoreCutsceneId, CutsceneFlags.Default, null,
+			new GroupCutscene(Cutscene.IgnoreCutsceneId, CutsceneFlags.Blocker, null, new FadeCutscene(Fade.FadeOut)),
+			new GroupCutscene(Cutscene.IgnoreCutsceneId, CutsceneFlags.Blocker, null, new FadeCutscene(Fade.FadeIn)));
+		Cutscenes.InitCutscene(fades);
+		Cutscenes.PlayCutscene(fades);
+		Assert.True(StepUntil(() => !fades.IsPlaying, 5));
+		Assert.Equal(1f, SoundSystem.Instance.MasterVolume);
+	}
+
+	[Fact]
 	public void Data_FlagsStartFromTheAssetARandomFlagRepeatsNoValueAndAForeignSaveIsRefused()
 	{
 		Play.Start();
