@@ -22,6 +22,7 @@ public class Fade2 : MonoBehaviour
     {
         // sndSys is set in Start, so PrepareToFadeOut needs Start to have run first.
         sndSys = SoundSystem.Instance;
+        volume = sndSys.MusicVolume;
         animState = null;
     }
 
@@ -49,7 +50,7 @@ public class Fade2 : MonoBehaviour
         renderer.sharedMaterial.color = preFadeOut;
         renderer.enabled = true;
 
-        // The saved music volume is only captured here, so a fade-in reuses the last captured
+        // The saved music volume is captured here and in Start, so a fade-in reuses the last captured
         // value.
         volume = sndSys.MusicVolume;
 	}
