@@ -58,10 +58,11 @@ public class Fish : MonoBehaviour
         transform.position = new Vector3(startTransform.position.x, startTransform.position.y, startTransform.position.z);
         transform.rotation = fishState == SwimState.swimmingLeft ? Quaternion.Euler(swimmingLeftRotationValues.x, swimmingLeftRotationValues.y, swimmingLeftRotationValues.z) : Quaternion.Euler(swimmingRightRotationValues.x, swimmingRightRotationValues.y, swimmingRightRotationValues.z);
         distance = Vector2.Distance(leftControlPoint.position,rightControlPoint.position);
-        // Starting progress is the start x as a fraction of the point span, e.g. points at x 0 and
-        // 10 with start at 4 give 0.4; this matches the position only when the left point sits at
-        // x 0.
-        duration = 1/(rightControlPoint.position.x - leftControlPoint.position.x) * transform.position.x;
+        // Starting progress is the start x as a fraction of the point span, measured from the point
+        // the fish swims away from, e.g. points at x 0 and 10 with start at 4 give 0.4 swimming right
+        // and 0.6 swimming left.
+        duration = (transform.position.x - leftControlPoint.position.x) / (rightControlPoint.position.x - leftControlPoint.position.x);
+        duration = fishState == SwimState.swimmingLeft ? 1 - duration : duration;
         startFishState = fishState;
         flag = true;
     }
