@@ -186,14 +186,16 @@ public class GroupCutscene : Cutscene
 							if(forward)
 							{
 								// Hack for having dots animated after cutscene start
-								if(!AdventureManager.Instance.CurrentScene.adventureUI.dotsActive)
+								if(AdventureManager.Instance.CurrentScene.adventureUI != null 
+								   && !AdventureManager.Instance.CurrentScene.adventureUI.dotsActive)
 								{
 									AdventureManager.Instance.CurrentScene.adventureUI.ShowSkip();
 								}
 							}
 							else
 							{
-								if(AdventureManager.Instance.CurrentScene.adventureUI.dotsActive)
+								if(AdventureManager.Instance.CurrentScene.adventureUI != null 
+								   && AdventureManager.Instance.CurrentScene.adventureUI.dotsActive)
 								{
 									AdventureManager.Instance.CurrentScene.adventureUI.HideSkip();
 								}
@@ -201,7 +203,8 @@ public class GroupCutscene : Cutscene
 						}
 						else
 						{
-							if(AdventureManager.Instance.CurrentScene.adventureUI.dotsActive)
+							if(AdventureManager.Instance.CurrentScene.adventureUI != null 
+							   && AdventureManager.Instance.CurrentScene.adventureUI.dotsActive)
 							{
 								AdventureManager.Instance.CurrentScene.adventureUI.HideSkip();
 							}
