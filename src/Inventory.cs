@@ -285,6 +285,7 @@ public class Inventory : MonoBehaviour
             else
             {
                 slotIcon[id].name = item.symbol + @"_INV";
+                slotIcon[id].renderer.enabled = true;
                 // Sprite lookup is by name; with no match, the slot stays hidden.
                 int idx = icon.spriteAsset.FindSpriteIndexByName(icon.name);
                 if(idx >= 0) 

@@ -208,6 +208,28 @@ public class AdventureTests
 	}
 
 	[Fact]
+	public void Job19_AnItemSlidingIntoTheBasketsSlotShowsItsIcon()
+	{
+		NewGameIn(11, "flag 14 1");
+		Inventory inventory = Play.Find<Inventory>();
+		Play.Do("item 55");
+		Assert.True(Play.Until(() => !inventory.previewActive, 5));
+		// The basket from scene 2, taken as a pick-up step takes it.
+		Play.Game.PickupItem(42);
+		inventory.AddItem(42);
+		Assert.True(Play.Until(() => !inventory.previewActive, 5));
+		Play.Do("item 72");
+		Assert.True(Play.Until(() => !inventory.previewActive, 5));
+		// The helmet goes to the otter; the basket slides into slot 0 and the juice into slot 1.
+		Play.Do("click WYDRA_skin");
+		Assert.True(Play.Until(() => !Play.Game.Inventory.Contains(55), 6));
+		Play.Do("wait 3.25");
+		Assert.Equal(new[] { 42, 72 }, Play.Game.Inventory);
+		Assert.Equal("SOK_INV", inventory.slotIcon[1].name);
+		Assert.True(inventory.slotIcon[1].renderer.enabled);
+	}
+
+	[Fact]
 	public void Job25_EndGameMarksTheGameFinishedAndClearsTheSlot()
 	{
 		Play.Start();
