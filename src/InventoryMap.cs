@@ -290,7 +290,7 @@ public class InventoryMap : MonoBehaviour
         {
             // Reads the string from its end: dot 0 tests the last character, the lowest flag bit;
             // character 0 is the forced bit. This expects at most 15 dots.
-            int j = kropka.Length - i;
+            int j = strDot.Length - 1 - i;
             // A dot where the bear's head sits is hidden so they do not overlap.
             if (strDot[j] == '1' && kropka[i].transform.localPosition != misPosition.transform.localPosition)
             {
