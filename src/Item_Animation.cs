@@ -132,8 +132,8 @@ public class ItemAnimationState
 
             if (length < 0.0f)
             {
-                // Start time is subtracted as given and not scaled by speed.
-                time = animState.length * (1.0f / speed) - startTime;
+                // Start time is clip time, so it is subtracted before scaling by speed.
+                time = (animState.length - startTime) * (1.0f / speed);
             }
             else
             {
