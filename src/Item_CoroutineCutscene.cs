@@ -55,9 +55,8 @@ public class Item_CoroutineCutscene : Cutscene
     public override void OnSync(bool preSync)
     {
         base.OnSync(preSync);
-        // Stops the coroutine only on the post-sync call; item is not checked and must have been
-        // found in Start.
-        if (!preSync)
+        // Stops the coroutine only on the post-sync call, and only if item was found in Start.
+        if (!preSync && item != null)
             item.StopCoroutine(coroutineName);
     }
 
