@@ -33,10 +33,10 @@ public class LiscieRandomizer : MonoBehaviour {
 	void RandomLisc() {
 		HideLisc();
 		int r;
-		// Redraws until the pick differs from the last one, so no object plays twice in a row.
+		// With more than one object, redraws until the pick differs from the last one, so no object plays twice in a row.
 		do {
 			r = Random.Range(0, lisc.Count);
-		} while(r == lastR);
+		} while(r == lastR && lisc.Count > 1);
 		
 		lastR = r;
 

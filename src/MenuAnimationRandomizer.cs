@@ -47,7 +47,7 @@ public class MenuAnimationRandomizer : MonoBehaviour {
 				// r indexes lisc, plusk and, when it is non-empty, liscNew alike, so those arrays
 				// must line up.
 				r = Random.Range(0, lisc.Length);
-			} while (lastR == r);
+			} while (lastR == r && lisc.Length > 1);
 			
 			lastR = r;
 
