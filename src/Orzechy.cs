@@ -57,6 +57,8 @@ public class Orzechy : MonoBehaviour
 			Uszat.animation["sting"].speed = 0.8f;
 			Uszat.gameObject.AddComponent<AudioListener>();
 		}
+		if (npc == null && Uszat != null)
+			npc = Uszat.GetComponent<AdventureNPC>();
 		Poziom = AdventureManager.Instance.GetFlagValue(1);
 		failSuma = 0;
 		Init();
