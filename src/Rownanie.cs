@@ -177,6 +177,8 @@ public class Rownanie : MonoBehaviour {
 				symbZ[0].renderer.enabled = true;
 		
 		start = true;
+		
+		fPkt = 0;
 	}
 		
 	void Update() {
