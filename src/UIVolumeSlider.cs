@@ -28,9 +28,9 @@ public class UIVolumeSlider : MonoBehaviour
 		// For button
 		handleCollider.Input += HandleButtonInput;
 		
-		// This is the straight-line distance between the limits. For example, limits at x -2 and 2
+		// This is the horizontal distance between the limits. For example, limits at x -2 and 2
 		// at the same height give d = 4.
-		d = Vector2.Distance(leftLimit.position,rightLimit.position);
+		d = rightLimit.position.x - leftLimit.position.x;
 		// If both limits share a height, this float division gives infinity rather than throwing.
 		dy = 1f/(upperLimit.position.y - lowerLimit.position.y);
 	}
@@ -44,7 +44,7 @@ public class UIVolumeSlider : MonoBehaviour
 	public void Init(float value)
 	{
 		// d is recomputed here so that Init does not depend on Start having run.
-		d = Vector2.Distance(leftLimit.position,rightLimit.position);
+		d = rightLimit.position.x - leftLimit.position.x;
 		// For example, value 0.5 with left x -2 and d 4 gives x 0.
 		float x = value * d + leftLimit.position.x;
 		// When the left limit is higher, the height is mirrored so the handle follows the slope
