@@ -65,6 +65,7 @@ public class UszatKolizje : MonoBehaviour {
 					kwak.Porazka();
 				}
 				else {
+					main.restart = true;
 					StartCoroutine(Czekaj());
 				}
 			}
