@@ -625,9 +625,7 @@ public class mainRiverraid : BaseAdventureScene
 	
 	bool WantRotate(Vector3 target)
 	{
-		// This measures from this object's position, while CheckRotatingSide measures from the
-		// kayak.
-		Vector3 dirToTarget = target - transform.position;
+		Vector3 dirToTarget = target - kajak.transform.position;
 		dirToTarget.z = 0;
 		Vector3 threshold = kajak.transform.up;
 		threshold.z = 0;
@@ -719,9 +717,8 @@ public class mainRiverraid : BaseAdventureScene
 	
 	public void Koniec()
 	{
-		// Target is a point 20 units along the kayak's forward axis, measured from the world
-		// origin.
-		endRotTarget = kajak.transform.up * 20;
+		// Target is a point 20 units along the kayak's forward axis, measured from the kayak.
+		endRotTarget = kajak.transform.position + kajak.transform.up * 20;
 		
 		if (aktualnaAnim == 1) kajak.animation["walk"].normalizedTime = 0.5f;
 		if (aktualnaAnim == 2) kajak.animation["walk"].normalizedTime = 1.0f;
