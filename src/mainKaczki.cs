@@ -68,6 +68,7 @@ public class mainKaczki : BaseAdventureScene {
 	public override void OnLeaveScene ()
 	{
 		base.OnLeaveScene();
+		fade.Finished -= OnFadeFinish;
 	}
 	
 	public override void OnAttach ()

@@ -62,6 +62,7 @@ public class mainOrzechy : BaseAdventureScene
 	public override void OnLeaveScene()
 	{
 		base.OnLeaveScene();
+		fade.Finished -= new FadeFinishedEventHandler(OnFadeFinish);
 	}
 
 	public override void OnAttach()

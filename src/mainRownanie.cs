@@ -43,6 +43,8 @@ public class mainRownanie : BaseAdventureScene {
 		
 		base.OnLeaveScene();
 		
+		fade.Finished -= new FadeFinishedEventHandler(OnFadeFinish);
+		
 	}
 	
 	public override void OnAttach() {
