@@ -584,7 +584,7 @@ public class AdventureUI : MonoBehaviour
 	void PrepareFadeOut()
 	{
 		fade.PrepareToFadeOut();
-		fade.StartFade(1);
+		fade.StartFade(Fade.FadeOut);
 		fade.animation["fadeOut"].speed = 1f;
 	}
 	

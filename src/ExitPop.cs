@@ -120,7 +120,7 @@ public class ExitPop : MonoBehaviour
 	{
         AdventureManager.Instance.CurrentScene.OnDetach();
         fade2.PrepareToFadeOut();
-		fade2.StartFade(1);
+		fade2.StartFade(Fade2.FadeOut);
         // Application.Quit runs when the fade reports that it has finished.
         fade2.Finished += FadeFinished;
 	}

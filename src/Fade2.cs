@@ -75,7 +75,7 @@ public class Fade2 : MonoBehaviour
     {
         if (Debugger.DebugLog)
             Debug.Log("[Fade] Finished " + (animationNames[fadeType]));
-        if (fadeType == Fade.FadeIn) {
+        if (fadeType == FadeIn) {
             HideFade();
             if(setVolumeWithFade)
                 AdjustVolume(1);

@@ -271,7 +271,7 @@ public class Mapa : BaseAdventureScene {
         if(!IsDefaultPos()) { }
 		OnDetach();
 		fade2.PrepareToFadeOut();
-		fade2.StartFade(1);
+		fade2.StartFade(Fade2.FadeOut);
 		
 		start = true;
 		// ustawienie opisow minigry
@@ -372,15 +372,15 @@ public class Mapa : BaseAdventureScene {
 	
 	public virtual void OnFadeFinish( int fadeType ) {
 
-		if(fadeType == 1) {
+		if(fadeType == Fade2.FadeOut) {
 			Initialize();
 			
 			OnReplaySignal(false);
 			fade2.PrepareToFadeIn();
-			fade2.StartFade(0);
+			fade2.StartFade(Fade2.FadeIn);
 		}
 		
-		if(fadeType == 0) {
+		if(fadeType == Fade2.FadeIn) {
 			
 			
 			

@@ -180,7 +180,7 @@ public class Orzechy : MonoBehaviour
 	{
 		yield return new WaitForSeconds(czas);
 		main.fade.PrepareToFadeOut();
-		main.fade.StartFade(1);
+		main.fade.StartFade(Fade2.FadeOut);
 	}
 
 	public void ZbierzOrzech()
@@ -224,7 +224,7 @@ public class Orzechy : MonoBehaviour
 		AdventureManager.Instance.PlaySpeech(biteDialog);
         yield return new WaitForSeconds(2);
 		main.fade.PrepareToFadeOut();
-		main.fade.StartFade(1);
+		main.fade.StartFade(Fade2.FadeOut);
 	}
 
 	public void WykonajRestart()

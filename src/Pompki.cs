@@ -131,7 +131,7 @@ public class Pompki : BaseAdventureScene {
 		start = true;
 		
 		fade.PrepareToFadeOut();
-		fade.StartFade(1);
+		fade.StartFade(Fade2.FadeOut);
 	}
 	
 	public override void OnReplay() {
@@ -291,21 +291,21 @@ public class Pompki : BaseAdventureScene {
 		koniec = true;
 		wygrana = false;
 		fade.PrepareToFadeOut();
-		fade.StartFade(1);
+		fade.StartFade(Fade2.FadeOut);
 	}
 	
 	private IEnumerator Czekaj() {
 		yield return new WaitForSeconds(1);
 		fade.PrepareToFadeOut();
-		fade.StartFade(1);
+		fade.StartFade(Fade2.FadeOut);
 	}
 	
 	public virtual void OnFadeFinish(int fadeType) {
-		if(fadeType == 1) {
+		if(fadeType == Fade2.FadeOut) {
 			if(!koniec) {
 				Restart();
 				fade.PrepareToFadeIn();
-				fade.StartFade(0);
+				fade.StartFade(Fade2.FadeIn);
 				OnReplaySignal(false);
 			} else {
 				if(wygrana) {

@@ -887,7 +887,7 @@ public class Rownanie : MonoBehaviour {
 		yield return new WaitForSeconds(2.0f);
 		
 		main.fade.PrepareToFadeOut();
-		main.fade.StartFade(1);
+		main.fade.StartFade(Fade2.FadeOut);
 	}
 	
 }

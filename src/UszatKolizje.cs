@@ -156,7 +156,7 @@ public class UszatKolizje : MonoBehaviour {
 	void WykonajRestart() {
 		kwak.WykonajRestart();
 		main.fade.PrepareToFadeOut();
-		main.fade.StartFade(1);
+		main.fade.StartFade(Fade2.FadeOut);
 		main.restart = false;
 	}
 	

@@ -98,7 +98,7 @@ public class mainKaczki : BaseAdventureScene {
 		minigameDescriptionSpeechId[2] = 1125;
 		
 		fade.PrepareToFadeOut();
-		fade.StartFade(1);
+		fade.StartFade(Fade2.FadeOut);
 	}
 
 	public override void OnReplay ()
@@ -116,7 +116,7 @@ public class mainKaczki : BaseAdventureScene {
 	public virtual void OnFadeFinish( int fadeType ) {
 		// Fade type 1 is fade-out complete: the world is reset while the screen is dark, or the
 		// module exits if the game has ended.
-		if(fadeType == 1) {
+		if(fadeType == Fade2.FadeOut) {
 			if(!koniec) {
 				// restart is false after a crab hit, so only the hero is repositioned and the
 				// duckling progress is kept.
@@ -132,7 +132,7 @@ public class mainKaczki : BaseAdventureScene {
 				}
 				
 				fade.PrepareToFadeIn();
-				fade.StartFade(0);
+				fade.StartFade(Fade2.FadeIn);
 			}
 			else{
 				if(wygrana) {
@@ -166,7 +166,7 @@ public class mainKaczki : BaseAdventureScene {
 		
 		// Fade type 0 is fade-in complete: this restores input and walk areas for the kind of
 		// restart that just finished.
-		if(fadeType == 0) {
+		if(fadeType == Fade2.FadeIn) {
 			if(kolizje.rakKolizja) {
 				minigameUI.ShowUI();
 				LifeDown();
@@ -257,6 +257,6 @@ public class mainKaczki : BaseAdventureScene {
 	private IEnumerator Czekaj() {
 		yield return new WaitForSeconds(1);
 		fade.PrepareToFadeOut();
-		fade.StartFade(1);	
+		fade.StartFade(Fade2.FadeOut);	
 	}
 }

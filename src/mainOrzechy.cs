@@ -82,7 +82,7 @@ public class mainOrzechy : BaseAdventureScene
 		orzechy.MisStop(true);
 		pauza = true;
 		fade.PrepareToFadeOut();
-		fade.StartFade(1);
+		fade.StartFade(Fade2.FadeOut);
 
 	}
 
@@ -98,7 +98,7 @@ public class mainOrzechy : BaseAdventureScene
 
 	public virtual void OnFadeFinish(int fadeType)
 	{
-		if (fadeType == 1)
+		if (fadeType == Fade2.FadeOut)
 		{
 			// Fade out finished: koniec means quit, ugryzienie means restart with lives kept,
 			// otherwise a full reset with lives back to three.
@@ -106,7 +106,7 @@ public class mainOrzechy : BaseAdventureScene
 			{
 				orzechy.StopAllCoroutines();
 				fade.PrepareToFadeIn();
-				fade.StartFade(0);
+				fade.StartFade(Fade2.FadeIn);
 				if (!ugryzienie)
 				{
 					orzechy.failSuma = 0;
@@ -134,7 +134,7 @@ public class mainOrzechy : BaseAdventureScene
 				}
 			}
 		}
-		if (fadeType == 0)
+		if (fadeType == Fade2.FadeIn)
 		{
 			// Fade in after a bite: the UI returns and the lives panel drops one icon only now.
 			if (ugryzienie)

@@ -164,7 +164,7 @@ public class mainRiverraid : BaseAdventureScene
 	/// </summary>
 	public virtual void OnFadeFinish(int fadeType)
     {
-		if (fadeType == 1)
+		if (fadeType == Fade2.FadeOut)
 		{
 			if (!koniec)
 			{
@@ -174,7 +174,7 @@ public class mainRiverraid : BaseAdventureScene
 				}
 				
 				fade.PrepareToFadeIn();
-				fade.StartFade(0);
+				fade.StartFade(Fade2.FadeIn);
 				kajak.animation.Play("idle_1");
 			}
 			else
@@ -185,7 +185,7 @@ public class mainRiverraid : BaseAdventureScene
 			}
         }
 		
-		if (fadeType == 0)
+		if (fadeType == Fade2.FadeIn)
         {
 			if (restart)
 			{
@@ -218,7 +218,7 @@ public class mainRiverraid : BaseAdventureScene
 		if (!pauza && !restart)
 		{
 			fade.PrepareToFadeOut();
-			fade.StartFade(1);
+			fade.StartFade(Fade2.FadeOut);
 			
 			restart = true;
 			replay = false;
@@ -230,7 +230,7 @@ public class mainRiverraid : BaseAdventureScene
 	public void Restart()
 	{
 		fade.PrepareToFadeOut();
-		fade.StartFade(1);
+		fade.StartFade(Fade2.FadeOut);
 		czas = 0;
 		StartCoroutine(Czekaj());
 	}
@@ -888,6 +888,6 @@ public class mainRiverraid : BaseAdventureScene
 	{
 		yield return new WaitForSeconds(4);
 		fade.PrepareToFadeOut();
-		fade.StartFade(1);
+		fade.StartFade(Fade2.FadeOut);
 	}
 }

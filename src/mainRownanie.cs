@@ -67,7 +67,7 @@ public class mainRownanie : BaseAdventureScene {
 	public override void OnRestart() {
 		base.OnRestart();
 		fade.PrepareToFadeOut();
-		fade.StartFade(1);		
+		fade.StartFade(Fade2.FadeOut);		
 	}
 	
 	public override void OnReplay() {
@@ -86,7 +86,7 @@ public class mainRownanie : BaseAdventureScene {
 	{
 		// Fade type 1 (out) either restarts the round or, once koniec is set, ends the mini-game.
 		// Fade type 0 (in) re-enables the GUI buttons.
-		if(fadeType == 1)
+		if(fadeType == Fade2.FadeOut)
 		{
 			if(!koniec)
 			{
@@ -96,7 +96,7 @@ public class mainRownanie : BaseAdventureScene {
 				guiBtns[2].active = false;
 				
 				fade.PrepareToFadeIn();
-				fade.StartFade(0);
+				fade.StartFade(Fade2.FadeIn);
 				WykonajRestart();
 				
 				minigameDescriptionSpeechId = new int[2];
@@ -109,7 +109,7 @@ public class mainRownanie : BaseAdventureScene {
 			}
 		}
 		
-		if(fadeType == 0)
+		if(fadeType == Fade2.FadeIn)
 		{
 			guiBtns[0].active = true;
 			guiBtns[1].active = true;

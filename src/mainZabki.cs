@@ -54,7 +54,7 @@ public class mainZabki : BaseAdventureScene {
 		start = true;
 		
 		fade.PrepareToFadeOut();
-		fade.StartFade(1);
+		fade.StartFade(Fade2.FadeOut);
 	}
 	
 	public override void OnReplay() {
@@ -85,17 +85,17 @@ public class mainZabki : BaseAdventureScene {
 			yield return null;
 		
 		fade.PrepareToFadeOut();
-		fade.StartFade(1);
+		fade.StartFade(Fade2.FadeOut);
 	}
 	
 	public virtual void OnFadeFinish(int fadeType) {
 		// Fade type 1 (out) either restarts the board or, once koniec is set, leaves with success.
-		if(fadeType == 1) {
+		if(fadeType == Fade2.FadeOut) {
 			if(!koniec) {
 				zabki.Init();
 				
 				fade.PrepareToFadeIn();
-				fade.StartFade(0);
+				fade.StartFade(Fade2.FadeIn);
 				
 				OnReplaySignal(false);
 			} else {
