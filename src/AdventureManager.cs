@@ -81,7 +81,7 @@ public class AdventureManager : MonoBehaviour {
 						Debug.Log("[AdventureManager] Create instance");
 					
 					GameObject go = new GameObject("AdventureManager");
-					instance = go.AddComponent<AdventureManager>() as AdventureManager;
+					instance = go.AddComponent<AdventureManager>();
 					instance.Initialize();
 				}
 			}
@@ -396,7 +396,7 @@ public class AdventureManager : MonoBehaviour {
 		WalkAreaInfo info;
 		info = new WalkAreaInfo();
 		info.collider = col;
-		info.points = ((MeshCollider) col.gameObject.GetComponent<MeshCollider>()).sharedMesh.vertices.Clone() as Vector3[];
+		info.points = col.gameObject.GetComponent<MeshCollider>().sharedMesh.vertices.Clone() as Vector3[];
 		
 		walkAreas.Add(info);
 	}
@@ -1321,9 +1321,7 @@ public class AdventureManager : MonoBehaviour {
 	{
 		if (storageId == NPCStorage.NPC_STORAGE)
 		{
-			NPCStorage storage = new NPCStorage(reader);
-			
-			return storage;
+			return new NPCStorage(reader);
 		}
 		if (Debugger.DebugLog)
 			Debug.LogWarning(string.Format("[CreateStorage] Unknown storageId {0}", storageId));
@@ -1393,7 +1391,6 @@ public class AdventureManager : MonoBehaviour {
 	{
 		if (Debugger.DebugLog)
 			Debug.Log("[AdventureManager] ChangeToMiniGameScene " + targetSceneId);
-		int msceneId = targetSceneId;
 		// Check if backscene id is not unknown, set current scene as back
 		if (backSceneIdSuccess != MAINMENU_SCENEID && backSceneIdSuccess < 0)
 			backSceneIdSuccess = currentScene.sceneID;
@@ -1401,7 +1398,7 @@ public class AdventureManager : MonoBehaviour {
 			backSceneIdFail = currentScene.sceneID;
 		currentScene.OnDetach();
 		enterMode = EnterMode.Normal;
-		changeSceneDetailsSignal = new MinigameSceneDetails(msceneId, successId, failId, backSceneIdSuccess, backSceneIdFail);
+		changeSceneDetailsSignal = new MinigameSceneDetails(targetSceneId, successId, failId, backSceneIdSuccess, backSceneIdFail);
 		changeSceneDetailsSignal.OnBeforeEnter();
 	}
 	
@@ -1546,7 +1543,7 @@ public class AdventureManager : MonoBehaviour {
 	
 	public void ContinueLoadScene()
 	{
-		AsyncOperation ao = Application.LoadLevelAsync(changeSceneDetails.targetSceneName);
+		Application.LoadLevelAsync(changeSceneDetails.targetSceneName);
 	}
 	
 	public void PlayMovie(string movieName, int dialogId, int backSceneId)
@@ -1681,10 +1678,9 @@ public class AdventureManager : MonoBehaviour {
 	
 	public float getSfxLength(string name){
 		string resName = String.Format(ResourceManager.SfxFileNameTemplateInt,name);
-		var fpObject = Resources.Load(resName, typeof(AudioClip));
-		var fpObject2 = fpObject as AudioClip;
-		if(fpObject2) {
-			return fpObject2.length;	
+		AudioClip clip = Resources.Load(resName, typeof(AudioClip)) as AudioClip;
+		if(clip) {
+			return clip.length;	
 		} else {
 			return 0;	
 		}

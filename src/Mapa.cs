@@ -186,8 +186,7 @@ public class Mapa : BaseAdventureScene {
 		puzzles[start].position = positions[end];
 		puzzles[end].position = positions[start];		
 		Transform temp = puzzles[start];
-		Transform temp2 = puzzles[end];
-		puzzles[start] = temp2;
+		puzzles[start] = puzzles[end];
 		puzzles[end] = temp;
 	}
 	

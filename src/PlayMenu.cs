@@ -185,7 +185,7 @@ public class PlayMenu : MenuScreen
 	void HandleSaveGameButton(SaveGameButtons b)
 	{
 		int index = (int)b;
-		if(saveGameButtons[(int)b].hasSaveGame)
+		if(saveGameButtons[index].hasSaveGame)
 		{
 			if(Debugger.DebugLog)
 			{

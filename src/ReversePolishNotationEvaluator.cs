@@ -409,9 +409,7 @@ public class ReversePolishNotationEvaluator
     // Evaluates constant value. No constants are defined, so it returns zero.
     private int EvaluateConstant(string TokenValue)
     {
-        int result = 0;
-
-        return result;
+        return 0;
     }
 
     /// <summary>

@@ -28,7 +28,6 @@ void HandleButtons(InputPhase input, BrodcastCollider b){
 void HandleDrag(Vector3 v){
 	if(startDragging){
 
-		Vector3 convLocation = v;
 	particle.transform.position = v - new Vector3(0f,117f,-360f);
 	particle.Emit();
 		czekam= true;

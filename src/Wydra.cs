@@ -368,7 +368,7 @@ public class Wydra : MonoBehaviour {
 			} else {
 				// Range with ints excludes the upper bound, giving offsets 0 to 3 from speech 466.
 				int sID = UnityEngine.Random.Range(0, 4);
-				AdventureManager.Instance.PlaySpeech((int)(466 + sID), true);
+				AdventureManager.Instance.PlaySpeech(466 + sID, true);
 				restart = true;
 				pompki.restart = true;
 				// Panic length divided by its playback speed of 2 gives the real seconds before
