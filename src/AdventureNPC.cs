@@ -141,7 +141,7 @@ public class AdventureNPC : BaseAdventureItem
             toMisiek = true;
             // Flag 71 decides at initialisation whether the hero with id 1 swims; turns then play
             // at 0.55 speed.
-            if (AdventureManager.Instance.GetFlagValue(71) == 1)
+            if (AdventureManager.Instance.GetFlagValue((int)Flags.ActorSkin) == 1)
                 heroSwim = true;
             else
                 heroSwim = false;

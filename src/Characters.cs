@@ -6,7 +6,7 @@ using UnityEngine;
 public enum Characters
 {
 	/// <summary>
-	/// The hero, AdventureGame.ActorSymbol.MIS; minigameTester writes the literal 1.
+	/// The hero, AdventureGame.ActorSymbol.MIS.
 	/// </summary>
 	Teddy = 1,
 }

@@ -7,8 +7,7 @@ using UnityEngine;
 public enum Flags
 {
 	/// <summary>
-	/// AdventureGame.flag_00_Jak_porusza_sie_uszat (0 walks, 1 swims); minigameTester writes the
-	/// literal 71 for the same thing.
+	/// AdventureGame.flag_00_Jak_porusza_sie_uszat (0 walks, 1 swims).
 	/// </summary>
 	ActorSkin = 71,
 }

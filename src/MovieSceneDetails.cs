@@ -26,7 +26,7 @@ public class MovieSceneDetails : IChangeSceneDetails {
 	
 	public int targetSceneId {
 		get {
-			return 1000;
+			return AdventureManager.MOVIE_SCENEID;
 		}
 	}
 	

@@ -32,7 +32,7 @@ public class mainKaczki : BaseAdventureScene {
 		
 		restart = false;
 		start = true;
-		AdventureManager.Instance.SetFlagValue(71, 1);
+		AdventureManager.Instance.SetFlagValue((int)Flags.ActorSkin, 1);
 		
 		// Places the life table relative to the first UI button so it keeps the same offset at any
 		// screen width.
@@ -140,11 +140,11 @@ public class mainKaczki : BaseAdventureScene {
 					// Flag 94 decides whether the skin and flag 29 are set, or flag 71 is cleared
 					// instead.
 					if(AdventureManager.Instance.GetFlagValue(94) == 0) {
-						AdventureManager.Instance.FindActor(1).currentSkin = 1;
+						AdventureManager.Instance.FindActor((int)Characters.Teddy).currentSkin = 1;
 						AdventureManager.Instance.SetFlagValue(29, 2);
 					}
 					else {
-						AdventureManager.Instance.SetFlagValue(71, 0);
+						AdventureManager.Instance.SetFlagValue((int)Flags.ActorSkin, 0);
 					}
 					
 					QuitModule(MiniGameReturnFlag.Success);
@@ -152,11 +152,11 @@ public class mainKaczki : BaseAdventureScene {
 				else {
 					
 					if(AdventureManager.Instance.GetFlagValue(94) == 0) {
-						AdventureManager.Instance.FindActor(1).currentSkin = 1;
+						AdventureManager.Instance.FindActor((int)Characters.Teddy).currentSkin = 1;
 						AdventureManager.Instance.SetFlagValue(29, 3);
 					}
 					else {
-						AdventureManager.Instance.SetFlagValue(71, 0);
+						AdventureManager.Instance.SetFlagValue((int)Flags.ActorSkin, 0);
 					}
 
 					QuitModule(MiniGameReturnFlag.Fail);

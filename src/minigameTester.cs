@@ -45,7 +45,7 @@ public class minigameTester : BaseAdventureScene
 			if (GUILayout.Button("SZEROKI PRZYCISK DO MENU",GUILayout.Height(buttonHeight), GUILayout.Width(buttonWidth * rows)))
 			{
 				OnDetach();
-				AdventureManager.Instance.ChangeScene(666);
+				AdventureManager.Instance.ChangeScene(AdventureManager.MAINMENU_SCENEID);
 			}
 		GUILayout.EndHorizontal();
 		
@@ -84,13 +84,13 @@ public class minigameTester : BaseAdventureScene
 		// Only "007kaczki" sets flag 71 to 1 and skin 31. Every other scene gets 0 and 30.
 		if(sceneName == "007kaczki")  //OG3730
 		{
-			AdventureManager.Instance.SetFlagValue(71, 1); //W4702_ZmienneMG yes/no-017
-			AdventureManager.Instance.FindActor(1).currentSkin = 31;
+			AdventureManager.Instance.SetFlagValue((int)Flags.ActorSkin, 1); //W4702_ZmienneMG yes/no-017
+			AdventureManager.Instance.FindActor((int)Characters.Teddy).currentSkin = 31;
 		}
 		else    //OG5110 and other
 		{
-			AdventureManager.Instance.SetFlagValue(71, 0); //W4702_ZmienneMG yes/no-017
-			AdventureManager.Instance.FindActor(1).currentSkin = 30;
+			AdventureManager.Instance.SetFlagValue((int)Flags.ActorSkin, 0); //W4702_ZmienneMG yes/no-017
+			AdventureManager.Instance.FindActor((int)Characters.Teddy).currentSkin = 30;
 		}
 		AdventureManager.Instance.ChangeTesterScene(sceneName);
 	}
