@@ -548,14 +548,14 @@ public class AdventureManager : MonoBehaviour {
 				ba = new BitArray(flag.enumIds.Length);
 				randomEnums.Add(flagId, ba);
 			}
-			bool notAllZero = false;
+			bool anyUnused = false;
 			for (int i = 0; i < ba.Length; ++i) {
 				if (!ba.Get(i)) {
-					notAllZero = true;
+					anyUnused = true;
 					break;
 				}
 			}
-			if (!notAllZero) {
+			if (!anyUnused) {
 				ba.SetAll(false);
 			}
 			// Starting from a random index, steps forward with wraparound to the next unused slot;

@@ -468,19 +468,19 @@ public class AdventureNPC : BaseAdventureItem
     private float CheckRotatingSide(Vector3 target)
     {
         Vector3 dir = target - transform.position;
-        Vector3 rr = transform.right;
-        rr.y = 0;
+        Vector3 right = transform.right;
+        right.y = 0;
         dir.y = 0;
-        return Vector3.Dot(rr, dir.normalized);
+        return Vector3.Dot(right, dir.normalized);
     }
 
     private float RotateAngle()
     {
         Vector3 dir = rotTarget2 - transform.position;
-        Vector3 rr = transform.forward;
+        Vector3 forward = transform.forward;
         dir.y = 0;
-        rr.y = 0;
-        return Vector3.Dot(rr, dir.normalized);
+        forward.y = 0;
+        return Vector3.Dot(forward, dir.normalized);
     }
     
     private void PrepareRotation()

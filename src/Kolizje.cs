@@ -72,12 +72,12 @@ public class Kolizje : MonoBehaviour {
 	float CheckCollisionSide(Vector3 target)
 	{
 		Vector3 vectorCol = target - transform.position;
-		Vector3 negTransPos = transform.right;
+		Vector3 right = transform.right;
 		
-		negTransPos.y=0;
+		right.y=0;
 		vectorCol.y=0;
 		
-		return Vector3.Dot (negTransPos, vectorCol.normalized);
+		return Vector3.Dot (right, vectorCol.normalized);
 	}
 
 	void OnCollisionStay(Collision collision) 

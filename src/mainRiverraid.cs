@@ -617,19 +617,19 @@ public class mainRiverraid : BaseAdventureScene
 	float CheckRotatingSide(Vector3 target)
 	{
 		Vector3 dirToTarget = target - kajak.transform.position;
-		Vector3 threshold = kajak.transform.right;
-		threshold.z = 0;
+		Vector3 right = kajak.transform.right;
+		right.z = 0;
 		dirToTarget.z = 0;
-		return Vector3.Dot(threshold, dirToTarget.normalized);
+		return Vector3.Dot(right, dirToTarget.normalized);
 	}
 	
 	bool WantRotate(Vector3 target)
 	{
 		Vector3 dirToTarget = target - kajak.transform.position;
 		dirToTarget.z = 0;
-		Vector3 threshold = kajak.transform.up;
-		threshold.z = 0;
-		float cosBetween = Vector3.Dot(threshold, dirToTarget.normalized);
+		Vector3 up = kajak.transform.up;
+		up.z = 0;
+		float cosBetween = Vector3.Dot(up, dirToTarget.normalized);
 		return cosBetween < 0.999f;
 	}
 	
