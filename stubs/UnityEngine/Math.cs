@@ -88,7 +88,7 @@ namespace UnityEngine
 		public static Vector3 operator -(Vector3 a) { return new Vector3(-a.x, -a.y, -a.z); }
 		public static Vector3 operator *(Vector3 a, float d) { return new Vector3(a.x * d, a.y * d, a.z * d); }
 		public static Vector3 operator /(Vector3 a, float d) { return new Vector3(a.x / d, a.y / d, a.z / d); }
-		public static bool operator ==(Vector3 a, Vector3 b) { return (a - b).sqrMagnitude < 9.99999944E-11f; }
+		public static bool operator ==(Vector3 a, Vector3 b) { return (a - b).sqrMagnitude < 1e-10f; }
 		public static bool operator !=(Vector3 a, Vector3 b) { return !(a == b); }
 		public override bool Equals(object o) { return o is Vector3 && this == (Vector3)o; }
 		public override int GetHashCode() { return x.GetHashCode() ^ (y.GetHashCode() << 2) ^ (z.GetHashCode() >> 2); }
@@ -438,29 +438,30 @@ namespace UnityEngine
 
 		public static bool Approximately(float a, float b)
 		{
-			return Abs(b - a) < Max(1E-06f * Max(Abs(a), Abs(b)), 1.121039E-44f);
+			return Abs(b - a) < Max(1e-6f * Max(Abs(a), Abs(b)), float.Epsilon * 8);
 		}
 
+		/// <summary>
+		/// A critically damped spring toward target (its decay e^-x by a series approximation), the
+		/// distance it works on capped at maxSpeed * smoothTime, never passing the target.
+		/// </summary>
 		public static float SmoothDamp(float current, float target, ref float currentVelocity, float smoothTime, float maxSpeed, float deltaTime)
 		{
 			smoothTime = Max(0.0001f, smoothTime);
-			float num = 2f / smoothTime;
-			float num2 = num * deltaTime;
-			float num3 = 1f / (1f + num2 + 0.48f * num2 * num2 + 0.235f * num2 * num2 * num2);
-			float num4 = current - target;
-			float num5 = target;
-			float num6 = maxSpeed * smoothTime;
-			num4 = Clamp(num4, -num6, num6);
-			target = current - num4;
-			float num7 = (currentVelocity + num * num4) * deltaTime;
-			currentVelocity = (currentVelocity - num * num7) * num3;
-			float num8 = target + (num4 + num7) * num3;
-			if (num5 - current > 0f == num8 > num5)
+			float omega = 2f / smoothTime;
+			float x = omega * deltaTime;
+			float decay = 1f / (1f + x + 0.48f * x * x + 0.235f * x * x * x);
+			float maxChange = maxSpeed * smoothTime;
+			float change = Clamp(current - target, -maxChange, maxChange);
+			float push = (currentVelocity + omega * change) * deltaTime;
+			currentVelocity = (currentVelocity - omega * push) * decay;
+			float next = current - change + (change + push) * decay;
+			if (target - current > 0f == next > target)
 			{
-				num8 = num5;
-				currentVelocity = (num8 - num5) / deltaTime;
+				next = target;
+				currentVelocity = 0f;
 			}
-			return num8;
+			return next;
 		}
 	}
 
