@@ -7,9 +7,9 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Issues 3-6: the rules the jobs rest on (input, sound, data, cutscenes), each through the game's
-/// code in a scene the host built. Frames are stepped without the host's real-time pacing where
-/// nothing waits on the clock.
+/// The rules the jobs rest on (input, sound, data, cutscenes), each through the game's code in a
+/// scene the host built. Frames are stepped without the host's real-time pacing where nothing
+/// waits on the clock.
 /// </summary>
 public class RulesTests
 {
