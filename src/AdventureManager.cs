@@ -936,7 +936,7 @@ public class AdventureManager : MonoBehaviour {
 		fromMinigame = false;
 		if (changeSceneDetails != null){
 			// Flag 94 set to 1 counts the same as returning from a minigame.
-			if (changeSceneDetails.mode == ChangeSceneMode.Minigame || GetFlagValue(94) == 1) {
+			if (changeSceneDetails.mode == ChangeSceneMode.Minigame || GetFlagValue(AdventureGame.flag_Z_MainMenu_do_MG) == 1) {
 				if (!IsMinigameScene(currentScene.sceneID))
 					fromMinigame = true;
 			}

@@ -958,7 +958,7 @@ public class AdventureNPC : BaseAdventureItem
 
                         // A game flag selects a fixed turn rate here; otherwise the rate scales
                         // with maxSpeed.
-                        if (AdventureManager.Instance.GetFlagValue(5) == 28)
+                        if (AdventureManager.Instance.GetFlagValue(AdventureGame.flag_Location) == 28)
                             transform.rotation = Quaternion.Lerp(transform.rotation, newRot, rotElapsed * rotSpeed * 0.0375f);
                         else
                             transform.rotation = Quaternion.Lerp(transform.rotation, newRot, rotElapsed * rotSpeed * (maxSpeed/3 * 0.02f)); 

@@ -277,7 +277,7 @@ public class AdventureUI : MonoBehaviour
 		mapButton.transform.localPosition = new Vector3(parentCam.aspect * parentCam.orthographicSize - 9, 0, -18);
 		
 		// The map button exists only when flag 21 equals 1.
-		if(AdventureManager.Instance.GetFlagValue(21) == 1)
+		if(AdventureManager.Instance.GetFlagValue(AdventureGame.flag_00_Ikona_mapy) == 1)
 		{
 			mapButton.gameObject.active = true;
 		}
@@ -297,7 +297,7 @@ public class AdventureUI : MonoBehaviour
 		
 		
 		// Skip tutorial is offered unless flag 19 equals 2.
-		if(AdventureManager.Instance.GetFlagValue(19)!=2)
+		if(AdventureManager.Instance.GetFlagValue(AdventureGame.flag_01intro_tutorial)!=2)
 		{
 			ActivateSkip();
 		}

@@ -131,7 +131,7 @@ public class BaseAdventureScene : MonoBehaviour
 				{
 					// With flag 6 at 30 the interface waits 4.5 s instead of 1.5 s after the
 					// fade-in.
-					if(AdventureManager.Instance.GetFlagValue(6) == 30)
+					if(AdventureManager.Instance.GetFlagValue(AdventureGame.flag_LastLocation) == 30)
 					{
 						Invoke("ShowGUI", 4.5f);
 					}

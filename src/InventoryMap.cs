@@ -276,7 +276,7 @@ public class InventoryMap : MonoBehaviour
         mapZoom.transform.localPosition = defaultPos;
         mapaTlo.renderer.enabled = true;
 
-        dotMask = adv.GetFlagValue(72);
+        dotMask = adv.GetFlagValue(AdventureGame.flag_00_MAPA_Kropki);
         // Bit 15 is always set so the binary string has a fixed length of 16 characters and a
         // leading '1'.
         dotMask = 0x8000 | dotMask;
@@ -328,8 +328,8 @@ public class InventoryMap : MonoBehaviour
     /// </summary>
     void SetUszatPosition()
     {
-        int resorcik = adv.GetFlagValue(5);
-        int where = adv.GetFlagValue(73);
+        int resorcik = adv.GetFlagValue(AdventureGame.flag_Location);
+        int where = adv.GetFlagValue(AdventureGame.flag_00_MAPA_Prosiak);
         if (resorcik == 29) { resorcik = 8; }
         // The z offsets 6 and 5 put the heads in front of the map, the bear in front of the pig.
         misPosition.transform.localPosition = pozycja[resorcik - 1].transform.localPosition - new Vector3(0, 0, 6);
@@ -351,140 +351,140 @@ public class InventoryMap : MonoBehaviour
         {
             obrazek[i].renderer.enabled = false;
         }
-        if (adv.GetFlagValue(77) == 1)
+        if (adv.GetFlagValue(AdventureGame.flag_00_MAPA_Gdzie_jest_bosman) == 1)
         {
             obrazek[0].renderer.enabled = true;
         }
-        if (adv.GetFlagValue(77) == 2)
+        if (adv.GetFlagValue(AdventureGame.flag_00_MAPA_Gdzie_jest_bosman) == 2)
         {
             obrazek[1].renderer.enabled = true;
         }
-        if (adv.GetFlagValue(77) == 3)
+        if (adv.GetFlagValue(AdventureGame.flag_00_MAPA_Gdzie_jest_bosman) == 3)
         {
             obrazek[2].renderer.enabled = true;
         }
-        if (adv.GetFlagValue(78) == 1)
+        if (adv.GetFlagValue(AdventureGame.flag_00_MAPA_Gdzie_jest_ciocia) == 1)
         {
             obrazek[3].renderer.enabled = true;
         }
-        if (adv.GetFlagValue(79) == 1)
+        if (adv.GetFlagValue(AdventureGame.flag_00_MAPA_Gdzie_jest_czapla) == 1)
         {
             obrazek[4].renderer.enabled = true;
         }
-        if (adv.GetFlagValue(79) == 2)
+        if (adv.GetFlagValue(AdventureGame.flag_00_MAPA_Gdzie_jest_czapla) == 2)
         {
             obrazek[5].renderer.enabled = true;
         }
-        if (adv.GetFlagValue(79) == 3)
+        if (adv.GetFlagValue(AdventureGame.flag_00_MAPA_Gdzie_jest_czapla) == 3)
         {
             obrazek[6].renderer.enabled = true;
         }
-        if (adv.GetFlagValue(80) == 1)
+        if (adv.GetFlagValue(AdventureGame.flag_00_MAPA_Gdzie_jest_kaczka) == 1)
         {
             obrazek[7].renderer.enabled = true;
         }
-        if (adv.GetFlagValue(81) == 1)
+        if (adv.GetFlagValue(AdventureGame.flag_00_MAPA_Gdzie_jest_mysz) == 1)
         {
             obrazek[8].renderer.enabled = true;
         }
-        if (adv.GetFlagValue(81) == 2)
+        if (adv.GetFlagValue(AdventureGame.flag_00_MAPA_Gdzie_jest_mysz) == 2)
         {
             obrazek[9].renderer.enabled = true;
         }
-        if (adv.GetFlagValue(81) == 3)
+        if (adv.GetFlagValue(AdventureGame.flag_00_MAPA_Gdzie_jest_mysz) == 3)
         {
             obrazek[10].renderer.enabled = true;
         }
-        if (adv.GetFlagValue(81) == 4)
+        if (adv.GetFlagValue(AdventureGame.flag_00_MAPA_Gdzie_jest_mysz) == 4)
         {
             obrazek[11].renderer.enabled = true;
         }
-        if (adv.GetFlagValue(81) == 5)
+        if (adv.GetFlagValue(AdventureGame.flag_00_MAPA_Gdzie_jest_mysz) == 5)
         {
             obrazek[12].renderer.enabled = true;
         }
-        if (adv.GetFlagValue(81) == 6)
+        if (adv.GetFlagValue(AdventureGame.flag_00_MAPA_Gdzie_jest_mysz) == 6)
         {
             obrazek[13].renderer.enabled = true;
         }
-        if (adv.GetFlagValue(82) == 1)
+        if (adv.GetFlagValue(AdventureGame.flag_00_MAPA_Gdzie_jest_padalec) == 1)
         {
             obrazek[14].renderer.enabled = true;
         }
-        if (adv.GetFlagValue(83) == 1)
+        if (adv.GetFlagValue(AdventureGame.flag_00_MAPA_Gdzie_jest_rak) == 1)
         {
             obrazek[15].renderer.enabled = true;
         }
-        if (adv.GetFlagValue(84) == 1)
+        if (adv.GetFlagValue(AdventureGame.flag_00_MAPA_Gdzie_jest_slimak) == 1)
         {
             obrazek[16].renderer.enabled = true;
         }
-        if (adv.GetFlagValue(85) == 1)
+        if (adv.GetFlagValue(AdventureGame.flag_00_MAPA_Gdzie_jest_soltys) == 1)
         {
             obrazek[17].renderer.enabled = true;
         }
-        if (adv.GetFlagValue(86) == 1)
+        if (adv.GetFlagValue(AdventureGame.flag_00_MAPA_Gdzie_jest_sum) == 1)
         {
             obrazek[18].renderer.enabled = true;
         }
-        if (adv.GetFlagValue(86) == 2)
+        if (adv.GetFlagValue(AdventureGame.flag_00_MAPA_Gdzie_jest_sum) == 2)
         {
             obrazek[19].renderer.enabled = true;
         }
-        if (adv.GetFlagValue(86) == 3)
+        if (adv.GetFlagValue(AdventureGame.flag_00_MAPA_Gdzie_jest_sum) == 3)
         {
             obrazek[20].renderer.enabled = true;
         }
-        if (adv.GetFlagValue(86) == 4)
+        if (adv.GetFlagValue(AdventureGame.flag_00_MAPA_Gdzie_jest_sum) == 4)
         {
             obrazek[21].renderer.enabled = true;
         }
-        if (adv.GetFlagValue(87) == 1)
+        if (adv.GetFlagValue(AdventureGame.flag_00_MAPA_Gdzie_jest_wiewiorka) == 1)
         {
             obrazek[22].renderer.enabled = true;
         }
-        if (adv.GetFlagValue(87) == 2)
+        if (adv.GetFlagValue(AdventureGame.flag_00_MAPA_Gdzie_jest_wiewiorka) == 2)
         {
             obrazek[23].renderer.enabled = true;
         }
-        if (adv.GetFlagValue(87) == 3)
+        if (adv.GetFlagValue(AdventureGame.flag_00_MAPA_Gdzie_jest_wiewiorka) == 3)
         {
             obrazek[24].renderer.enabled = true;
         }
-        if (adv.GetFlagValue(88) == 1)
+        if (adv.GetFlagValue(AdventureGame.flag_00_MAPA_Gdzie_jest_wydra) == 1)
         {
             obrazek[25].renderer.enabled = true;
         }
-        if (adv.GetFlagValue(89) == 1)
+        if (adv.GetFlagValue(AdventureGame.flag_00_MAPA_Gdzie_jest_zaba) == 1)
         {
             obrazek[26].renderer.enabled = true;
         }
-        if (adv.GetFlagValue(90) == 1)
+        if (adv.GetFlagValue(AdventureGame.flag_00_MAPA_Gdzie_jest_male_slimaki) == 1)
         {
             obrazek[27].renderer.enabled = true;
         }
-        if (adv.GetFlagValue(91) == 1)
+        if (adv.GetFlagValue(AdventureGame.flag_00_MAPA_Gdzie_jest_kajak) == 1)
         {
             obrazek[28].renderer.enabled = true;
         }
-        if (adv.GetFlagValue(92) == 1)
+        if (adv.GetFlagValue(AdventureGame.flag_00_MAPA_Gdzie_jest_nurek) == 1)
         {
             obrazek[29].renderer.enabled = true;
         }
-        if (adv.GetFlagValue(92) == 2)
+        if (adv.GetFlagValue(AdventureGame.flag_00_MAPA_Gdzie_jest_nurek) == 2)
         {
             obrazek[30].renderer.enabled = true;
         }
-        if (adv.GetFlagValue(92) == 3)
+        if (adv.GetFlagValue(AdventureGame.flag_00_MAPA_Gdzie_jest_nurek) == 3)
         {
             obrazek[31].renderer.enabled = true;
         }
-        if (adv.GetFlagValue(93) == 1)
+        if (adv.GetFlagValue(AdventureGame.flag_00_MAPA_Gdzie_sa_znaki) == 1)
         {
             obrazek[32].renderer.enabled = true;
         }
 
-        if (adv.GetFlagValue(27) != 0)
+        if (adv.GetFlagValue(AdventureGame.flag_00_MG_rownanie) != 0)
         {
             obrazek[33].renderer.enabled = true;
         }

@@ -18,7 +18,7 @@ public class KomarRot : MonoBehaviour {
 		// The level flag is read after the first frame so other scripts have time to set it; until
 		// then level 0 speed is used.
 		yield return new WaitForEndOfFrame();
-		poziom = AdventureManager.Instance.GetFlagValue(1);
+		poziom = AdventureManager.Instance.GetFlagValue(AdventureGame.flag_Difficulty);
 	}
 	
 	// Update is called once per frame

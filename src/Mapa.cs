@@ -44,7 +44,7 @@ public class Mapa : BaseAdventureScene {
 		restart = false;
 		start = true;
         fade2.Finished += OnFadeFinish;
-		adventureManager.SetFlagValue(25, 3);
+		adventureManager.SetFlagValue(AdventureGame.flag_00_MG_mapa, 3);
 		
 	}
 	
@@ -64,8 +64,8 @@ public class Mapa : BaseAdventureScene {
 			exitButton.animation.Play();
 			if(isCorrect()) {
 				
-				if(AdventureManager.Instance.GetFlagValue(94) == 0) {
-					adventureManager.SetFlagValue(25, 2);
+				if(AdventureManager.Instance.GetFlagValue(AdventureGame.flag_Z_MainMenu_do_MG) == 0) {
+					adventureManager.SetFlagValue(AdventureGame.flag_00_MG_mapa, 2);
 				}
 				
 	
@@ -74,8 +74,8 @@ public class Mapa : BaseAdventureScene {
 			}
 			else {
 				
-				if(AdventureManager.Instance.GetFlagValue(94) == 0) {
-					adventureManager.SetFlagValue(25, 3);
+				if(AdventureManager.Instance.GetFlagValue(AdventureGame.flag_Z_MainMenu_do_MG) == 0) {
+					adventureManager.SetFlagValue(AdventureGame.flag_00_MG_mapa, 3);
 				}
 				
 				

@@ -60,7 +60,7 @@ public class Menu : BaseAdventureScene
 		
 		delete.SetActiveRecursively(false);
 		
-		if(AdventureManager.Instance.GetFlagValue(68) == 1)
+		if(AdventureManager.Instance.GetFlagValue(AdventureGame.flag_00_Demo) == 1)
 		{
 			demo.SetActiveRecursively(true);
 		}
@@ -69,7 +69,7 @@ public class Menu : BaseAdventureScene
 			demo.SetActiveRecursively(false);
 		}
 		
-		AdventureManager.Instance.SetFlagValue(95, 1);
+		AdventureManager.Instance.SetFlagValue(AdventureGame.flag_XXX_ZLOOOOO, 1);
 		
 		SetUpLogo();
 

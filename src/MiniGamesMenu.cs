@@ -29,7 +29,7 @@ public class MiniGamesMenu : MenuScreen
 		StartCoroutine("Wait");
 		// Flag 94 is cleared on entering this screen and set to 1 just before a mini-game scene
 		// loads.
-		AdventureManager.Instance.SetFlagValue(94, 0);
+		AdventureManager.Instance.SetFlagValue(AdventureGame.flag_Z_MainMenu_do_MG, 0);
 	}
 
 	public override void HandleButtonInput(InputPhase input, BrodcastCollider b)
@@ -107,7 +107,7 @@ public class MiniGamesMenu : MenuScreen
 			AdventureManager.Instance.SetFlagValue((int)Flags.ActorSkin, 0);
 			AdventureManager.Instance.FindActor((int)Characters.Teddy).currentSkin = 30;
 		}
-		AdventureManager.Instance.SetFlagValue(94, 1);
+		AdventureManager.Instance.SetFlagValue(AdventureGame.flag_Z_MainMenu_do_MG, 1);
 		// Both return scene IDs are the main menu, so leaving the mini-game comes back here.
 		menu.adventureManager.ChangeToMiniGameScene(miniGameID, -1, -1, AdventureManager.MAINMENU_SCENEID, AdventureManager.MAINMENU_SCENEID);
 	}

@@ -59,7 +59,7 @@ public class Orzechy : MonoBehaviour
 		}
 		if (npc == null && Uszat != null)
 			npc = Uszat.GetComponent<AdventureNPC>();
-		Poziom = AdventureManager.Instance.GetFlagValue(1);
+		Poziom = AdventureManager.Instance.GetFlagValue(AdventureGame.flag_Difficulty);
 		failSuma = 0;
 		Init();
 	}
@@ -70,7 +70,7 @@ public class Orzechy : MonoBehaviour
 		Uszat.animation.Play("idle_1");
 		// Flag 70 is 1 only while all six nuts are held; ZbierzOrzech raises it and every Init
 		// clears it.
-		AdventureManager.Instance.SetFlagValue(70, 0);
+		AdventureManager.Instance.SetFlagValue(AdventureGame.flag_Orzechy_MG_Czy_wszystkie_zebrane, 0);
 		zebrane = 0;
 		sukces = false;
 		// Fixed count of six: orzeszek, gwiazdka and orzechMiga need at least six entries, and
@@ -195,7 +195,7 @@ public class Orzechy : MonoBehaviour
 		{
 			strzalka.renderer.enabled = true;
 			strzalkaColl.collider.enabled = true;
-			AdventureManager.Instance.SetFlagValue(70, 1);
+			AdventureManager.Instance.SetFlagValue(AdventureGame.flag_Orzechy_MG_Czy_wszystkie_zebrane, 1);
 			StartCoroutine("OrzechyMigaja");
 		}
 	}

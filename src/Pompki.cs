@@ -71,7 +71,7 @@ public class Pompki : BaseAdventureScene {
 		lifeTab.SetActiveRecursively(true);
 		ResetLife();
 		
-		AdventureManager.Instance.SetFlagValue(28, 3);
+		AdventureManager.Instance.SetFlagValue(AdventureGame.flag_00_MG_pompka, 3);
 	}
 	
 	public void ResetLife() {
@@ -309,13 +309,13 @@ public class Pompki : BaseAdventureScene {
 				OnReplaySignal(false);
 			} else {
 				if(wygrana) {
-					if(AdventureManager.Instance.GetFlagValue(94) == 0)
-						AdventureManager.Instance.SetFlagValue(28, 2);
+					if(AdventureManager.Instance.GetFlagValue(AdventureGame.flag_Z_MainMenu_do_MG) == 0)
+						AdventureManager.Instance.SetFlagValue(AdventureGame.flag_00_MG_pompka, 2);
 					
 					QuitModule(MiniGameReturnFlag.Success);
 				} else {
-					if(AdventureManager.Instance.GetFlagValue(94) == 0)
-						AdventureManager.Instance.SetFlagValue(28, 3);
+					if(AdventureManager.Instance.GetFlagValue(AdventureGame.flag_Z_MainMenu_do_MG) == 0)
+						AdventureManager.Instance.SetFlagValue(AdventureGame.flag_00_MG_pompka, 3);
 					
 					QuitModule(MiniGameReturnFlag.Fail);
 				}

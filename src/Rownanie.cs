@@ -86,15 +86,15 @@ public class Rownanie : MonoBehaviour {
 		
 		przycisk[3].DragInput += OnBCDrag;
 		
-		AdventureManager.Instance.SetFlagValue(27, 1);
+		AdventureManager.Instance.SetFlagValue(AdventureGame.flag_00_MG_rownanie, 1);
 				
 		// Global flag 1 picks the first sum: 0 starts at sum 6, 1 at sum 9, 2 at sum 1. Init
 		// repeats this, so both must stay in step.
-		if(AdventureManager.Instance.GetFlagValue(1) == 0)
+		if(AdventureManager.Instance.GetFlagValue(AdventureGame.flag_Difficulty) == 0)
 				indexZadania = 6;
-		if(AdventureManager.Instance.GetFlagValue(1) == 1)
+		if(AdventureManager.Instance.GetFlagValue(AdventureGame.flag_Difficulty) == 1)
 				indexZadania = 9;
-		if(AdventureManager.Instance.GetFlagValue(1) == 2)
+		if(AdventureManager.Instance.GetFlagValue(AdventureGame.flag_Difficulty) == 2)
 				indexZadania = 1;
 		
 		Init();
@@ -102,11 +102,11 @@ public class Rownanie : MonoBehaviour {
 	
 	public void Init() {
 	
-		if(AdventureManager.Instance.GetFlagValue(1) == 0)
+		if(AdventureManager.Instance.GetFlagValue(AdventureGame.flag_Difficulty) == 0)
 				indexZadania = 6;
-		if(AdventureManager.Instance.GetFlagValue(1) == 1)
+		if(AdventureManager.Instance.GetFlagValue(AdventureGame.flag_Difficulty) == 1)
 				indexZadania = 9;
-		if(AdventureManager.Instance.GetFlagValue(1) == 2)
+		if(AdventureManager.Instance.GetFlagValue(AdventureGame.flag_Difficulty) == 2)
 				indexZadania = 1;
 		
 		// Four stars, matching the game ending at fPkt == 4.
@@ -151,12 +151,12 @@ public class Rownanie : MonoBehaviour {
 	}
 	
 	public void Replay() {
-		AdventureManager.Instance.SetFlagValue(27, 1);
-		if(AdventureManager.Instance.GetFlagValue(1) == 0)
+		AdventureManager.Instance.SetFlagValue(AdventureGame.flag_00_MG_rownanie, 1);
+		if(AdventureManager.Instance.GetFlagValue(AdventureGame.flag_Difficulty) == 0)
 				indexZadania = 6;
-		if(AdventureManager.Instance.GetFlagValue(1) == 1)
+		if(AdventureManager.Instance.GetFlagValue(AdventureGame.flag_Difficulty) == 1)
 				indexZadania = 9;
-		if(AdventureManager.Instance.GetFlagValue(1) == 2)
+		if(AdventureManager.Instance.GetFlagValue(AdventureGame.flag_Difficulty) == 2)
 				indexZadania = 1;
 		
 		for(int i = 0; i < 4; i++) {
@@ -430,7 +430,7 @@ public class Rownanie : MonoBehaviour {
 		StartCoroutine(Wait3(wynikOs.animation["005_symbole1"].length));
 		
 		// Flag 61 is cleared whenever a sum is shown.
-		AdventureManager.Instance.SetFlagValue(61, 0);
+		AdventureManager.Instance.SetFlagValue(AdventureGame.flag_00_xxxxxxxxxxxxxxx, 0);
 		AdventureManager.Instance.PlaySpeech(534, true);
 		
 	}
@@ -551,7 +551,7 @@ public class Rownanie : MonoBehaviour {
 			
 		StartCoroutine(WaitS1(wynikOs.animation["005_symbole1"].length + 0.2f));
 		
-		AdventureManager.Instance.SetFlagValue(61, 0);		
+		AdventureManager.Instance.SetFlagValue(AdventureGame.flag_00_xxxxxxxxxxxxxxx, 0);		
 		
 	}
 	
@@ -559,13 +559,13 @@ public class Rownanie : MonoBehaviour {
 		
 		// Three or more stars is success. Flag 27 records the result only while flag 94 is 0.
 		if(fPkt > 2) {
-			if(AdventureManager.Instance.GetFlagValue(94) == 0)
-					AdventureManager.Instance.SetFlagValue(27, 2);
+			if(AdventureManager.Instance.GetFlagValue(AdventureGame.flag_Z_MainMenu_do_MG) == 0)
+					AdventureManager.Instance.SetFlagValue(AdventureGame.flag_00_MG_rownanie, 2);
 			
 			main.QuitModule(MiniGameReturnFlag.Success);			
 		} else if(fPkt < 3) {
-			if(AdventureManager.Instance.GetFlagValue(94) == 0)
-					AdventureManager.Instance.SetFlagValue(27, 3);
+			if(AdventureManager.Instance.GetFlagValue(AdventureGame.flag_Z_MainMenu_do_MG) == 0)
+					AdventureManager.Instance.SetFlagValue(AdventureGame.flag_00_MG_rownanie, 3);
 			
 			main.QuitModule(MiniGameReturnFlag.Fail);
 		}

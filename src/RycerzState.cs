@@ -45,7 +45,7 @@ private enum State
 		{
 		// The flag value is cast straight to State: 0 is Spi and 1 is nieSpi. Any other value
 		// matches neither branch.
-		state=(State)AdventureManager.Instance.GetFlagValue(47);
+		state=(State)AdventureManager.Instance.GetFlagValue(AdventureGame.flag_12helm_rozmowa_z_bosmanem);
 			if(state==State.Spi)
 				{
 				chrapanie[0].Play();
@@ -66,7 +66,7 @@ private enum State
 	/// </summary>
 	public void ChangeState()
 	{
-		state=(State)AdventureManager.Instance.GetFlagValue(47);
+		state=(State)AdventureManager.Instance.GetFlagValue(AdventureGame.flag_12helm_rozmowa_z_bosmanem);
 		if(Debugger.DebugLog){Debug.Log("------------------------------------------------------------------------ Rycerz "+state.ToString());}
 			if(state==State.nieSpi)
 				{

@@ -40,7 +40,7 @@ public class mainKaczki : BaseAdventureScene {
 		lifeTab.SetActiveRecursively(true);
 		ResetLife();
 		
-		AdventureManager.Instance.SetFlagValue(29, 3);
+		AdventureManager.Instance.SetFlagValue(AdventureGame.flag_00_MG_kaczki, 3);
 	}
 	
 	public void ResetLife() {
@@ -139,9 +139,9 @@ public class mainKaczki : BaseAdventureScene {
 					
 					// Flag 94 decides whether the skin and flag 29 are set, or flag 71 is cleared
 					// instead.
-					if(AdventureManager.Instance.GetFlagValue(94) == 0) {
+					if(AdventureManager.Instance.GetFlagValue(AdventureGame.flag_Z_MainMenu_do_MG) == 0) {
 						AdventureManager.Instance.FindActor((int)Characters.Teddy).currentSkin = 1;
-						AdventureManager.Instance.SetFlagValue(29, 2);
+						AdventureManager.Instance.SetFlagValue(AdventureGame.flag_00_MG_kaczki, 2);
 					}
 					else {
 						AdventureManager.Instance.SetFlagValue((int)Flags.ActorSkin, 0);
@@ -151,9 +151,9 @@ public class mainKaczki : BaseAdventureScene {
 				}
 				else {
 					
-					if(AdventureManager.Instance.GetFlagValue(94) == 0) {
+					if(AdventureManager.Instance.GetFlagValue(AdventureGame.flag_Z_MainMenu_do_MG) == 0) {
 						AdventureManager.Instance.FindActor((int)Characters.Teddy).currentSkin = 1;
-						AdventureManager.Instance.SetFlagValue(29, 3);
+						AdventureManager.Instance.SetFlagValue(AdventureGame.flag_00_MG_kaczki, 3);
 					}
 					else {
 						AdventureManager.Instance.SetFlagValue((int)Flags.ActorSkin, 0);

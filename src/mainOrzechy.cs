@@ -30,7 +30,7 @@ public class mainOrzechy : BaseAdventureScene
 		lifeTab.transform.localPosition = new Vector3(minigameUI.Buttons[0].transform.position.x - 596, 180, 80);
 		lifeTab.SetActiveRecursively(true);
 		ResetLife();
-		AdventureManager.Instance.SetFlagValue(24, 3);
+		AdventureManager.Instance.SetFlagValue(AdventureGame.flag_00_MG_orzechy, 3);
 	}
 
 	void ResetLife()
@@ -126,9 +126,9 @@ public class mainOrzechy : BaseAdventureScene
 				if (!orzechy.sukces)
 				{
 					// Flag 24 is reset to 3 only when flag 94 is 0.
-					if (AdventureManager.Instance.GetFlagValue(94)==0)
+					if (AdventureManager.Instance.GetFlagValue(AdventureGame.flag_Z_MainMenu_do_MG)==0)
 					{
-						AdventureManager.Instance.SetFlagValue(24, 3);
+						AdventureManager.Instance.SetFlagValue(AdventureGame.flag_00_MG_orzechy, 3);
 					}
 					QuitModule(MiniGameReturnFlag.Fail);
 				}

@@ -104,7 +104,7 @@ public class mainRiverraid : BaseAdventureScene
 		kolko[0].SetActiveRecursively(false);
 		kolko[1].SetActiveRecursively(false);
 		
-		AdventureManager.Instance.SetFlagValue(26, 3);
+		AdventureManager.Instance.SetFlagValue(AdventureGame.flag_00_MG_riverraid, 3);
 		
 		sterowanie.SetActiveRecursively(false);
 		
@@ -179,7 +179,7 @@ public class mainRiverraid : BaseAdventureScene
 			}
 			else
 			{
-				if (AdventureManager.Instance.GetFlagValue(94) == 0) AdventureManager.Instance.SetFlagValue(26, 2);
+				if (AdventureManager.Instance.GetFlagValue(AdventureGame.flag_Z_MainMenu_do_MG) == 0) AdventureManager.Instance.SetFlagValue(AdventureGame.flag_00_MG_riverraid, 2);
 				
 				QuitModule(MiniGameReturnFlag.Success);
 			}
@@ -739,7 +739,7 @@ public class mainRiverraid : BaseAdventureScene
         partPrawy.emit = false;
 		
 
-		if (AdventureManager.Instance.GetFlagValue(94) == 0) AdventureManager.Instance.SetFlagValue(26, 2);
+		if (AdventureManager.Instance.GetFlagValue(AdventureGame.flag_Z_MainMenu_do_MG) == 0) AdventureManager.Instance.SetFlagValue(AdventureGame.flag_00_MG_riverraid, 2);
 		
 		adventureManager.PlaySpeech(462, true);
 		

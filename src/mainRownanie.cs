@@ -32,7 +32,7 @@ public class mainRownanie : BaseAdventureScene {
 		koniec = false;
 		start = true;
 		
-		AdventureManager.Instance.SetFlagValue(27, 3);
+		AdventureManager.Instance.SetFlagValue(AdventureGame.flag_00_MG_rownanie, 3);
 	}
 	
 	void Update() {

@@ -25,7 +25,7 @@ public class mainZabki : BaseAdventureScene {
 		koniec = false;
 		start = true;
 		
-		AdventureManager.Instance.SetFlagValue(23, 3);
+		AdventureManager.Instance.SetFlagValue(AdventureGame.flag_00_MG_zabki, 3);
 	}
 	
 	void Update() {
@@ -99,8 +99,8 @@ public class mainZabki : BaseAdventureScene {
 				
 				OnReplaySignal(false);
 			} else {
-				if(AdventureManager.Instance.GetFlagValue(94) == 0)
-					AdventureManager.Instance.SetFlagValue(23, 2);
+				if(AdventureManager.Instance.GetFlagValue(AdventureGame.flag_Z_MainMenu_do_MG) == 0)
+					AdventureManager.Instance.SetFlagValue(AdventureGame.flag_00_MG_zabki, 2);
 				
 				QuitModule(MiniGameReturnFlag.Success);
 			}
