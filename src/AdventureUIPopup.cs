@@ -70,9 +70,9 @@ public class AdventureUIPopup : MonoBehaviour
 		{
 		if(playButton.Equals(b))
 		{
-			// Play starts closing: after the click animation, id 2 plays popHide, then id 3 hides
-			// the popup, resumes the scene and saves prefs.
-			AdventureManager.Instance.CurrentScene.OnDetach();
+			// Play starts closing: input stops, after the click animation id 2 plays popHide, then
+			// id 3 hides the popup, resumes the scene and saves prefs.
+			AdventureManager.Instance.CurrentScene.disableAllControls();
 			
 			playButton.animation.Play();
 			playButton.gameObject.GetComponent<AnimationManager>().PlayAnimation("buttonClick");

@@ -259,6 +259,9 @@ public class AdventureTests
 		Assert.Equal(1f, Time.timeScale);
 		Assert.Equal(1, PlayerPrefs.GetInt("Subtitles"));
 		Assert.Same(Play.Game.CurrentScene.inGameCameraData, TraceCollider.Instance.cameras);
+		// Resumed, Escape opens the popup again.
+		Play.Do("key Escape", "wait 1");
+		Assert.True(Play.Shown("OknoPauzy"));
 	}
 
 	[Fact]
