@@ -400,23 +400,23 @@ public class Camera2D : MonoBehaviour
                 {
                     // At the far end of the scene, the plane's right edge lines up with the
                     // scene's right edge.
-                    Planes[i].maxPos.x = sceneBounds.max.x - planeBounds.max.x;
+                    Planes[i].maxPos.x = sceneBounds.max.x - planeBounds.max.x + Planes[i].minPos.x;
                 }
                 else
                 {
                     // for zero slope just leave it at 0
                     Planes[i].maxPos.x = Planes[i].minPos.x;
                 }
-                Planes[i].maxPos.y = 0; // ... so no rise
+                Planes[i].maxPos.y = Planes[i].minPos.y; // ... so no rise
             }
             else
             {
                 // The 0.1 tolerance keeps a nearly zero scene slack from producing a jump.
                 if (Mathf.Abs(sceneCameraSize.x) > 0.1f)
-                    Planes[i].maxPos.x = sceneBounds.max.x - planeBounds.max.x;
+                    Planes[i].maxPos.x = sceneBounds.max.x - planeBounds.max.x + Planes[i].minPos.x;
                 else
                     Planes[i].maxPos.x = Planes[i].minPos.x;
-                Planes[i].maxPos.y = 0; // ... so no rise
+                Planes[i].maxPos.y = Planes[i].minPos.y; // ... so no rise
             }
         }
     }

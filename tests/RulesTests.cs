@@ -208,6 +208,37 @@ public class RulesTests
 	}
 
 	[Fact]
+	public void Camera_AnAutoPlaneEndsAtTheScenesRightEdgeAndKeepsItsHeight()
+	{
+		Play.Start();
+		// A scene 80 wide (x -40..40) and a plane 60 wide placed at x 5, y 17: at the scene's right
+		// end the plane's right edge meets the scene's, at the height it was placed.
+		Transform rig = new GameObject("Rig").transform;
+		Camera cam = new GameObject("Cam", typeof(Camera)).camera;
+		cam.transform.parent = rig;
+		cam.orthographic = true;
+		cam.orthographicSize = Camera2D.CameraOrthoSize;
+		Transform back = new GameObject("Back", typeof(MeshRenderer)).transform;
+		back.parent = rig;
+		back.localPosition = new Vector3(0, 15, 50);
+		back.renderer.size = new Vector3(80, 30, 0.1f);
+		Transform front = new GameObject("Front", typeof(MeshRenderer)).transform;
+		front.parent = rig;
+		front.localPosition = new Vector3(5, 17, 40);
+		front.renderer.size = new Vector3(60, 30, 0.1f);
+		Camera2D cam2d = cam.gameObject.AddComponent<Camera2D>();
+		cam2d.CameraParent = rig;
+		cam2d.Planes = new Camera2D.CameraPlane[] { new Camera2D.CameraPlane(), new Camera2D.CameraPlane() };
+		cam2d.Planes[0].plane = back;
+		cam2d.Planes[1].plane = front;
+		cam2d.Initialize();
+		Transform target = new GameObject("Target").transform;
+		target.position = new Vector3(100, 15, 0);
+		cam2d.SetFollowTarget(target, true);
+		Assert.Equal(new Vector3(10, 17, 40), front.localPosition);
+	}
+
+	[Fact]
 	public void Cutscenes_AGroupPlaysOnlyWhenItsFlagRequirementHolds()
 	{
 		StoryScene("02ciocia");
