@@ -447,7 +447,13 @@ public class MinigameUI : MonoBehaviour
         if (!noExit)
         {
             QuitModule(MiniGameReturnFlag.Fail);
-        }     
+        }
+        else
+        {
+            // No exit: Yes resumes as No does.
+            halfFade.fadeIn();
+            ClickNo();
+        }
     }
 
     private void ClickNo()
@@ -561,7 +567,8 @@ public class MinigameUI : MonoBehaviour
     /// </summary>
     public void HideUI(bool triggerEvent)
     {
-        EventOnMenuHide = false;
+        if (state == MinigameUIState.Visible)
+            EventOnMenuHide = triggerEvent;
         HideUI();
     }
 
@@ -648,7 +655,7 @@ public class MinigameUI : MonoBehaviour
                     {
                         state = MinigameUIState.Hidden;
                         enabledUpdate = false;
-                        // A HideUI(bool) call suppresses this one Finished event; the flag is then
+                        // A HideUI(false) call suppresses this one Finished event; the flag is then
                         // reset for the next hide.
                         if (EventOnMenuHide)
                         {

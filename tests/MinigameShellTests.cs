@@ -31,11 +31,35 @@ public class MinigameShellTests
 		Assert.True(Play.Until(() => Time.timeScale == 1f && mapa.minigameUI.state == MinigameUIState.Visible, 3));
 		Assert.False(Play.Shown("Yes"));
 
+		// Where the minigame has no exit, Yes resumes as No does.
+		mapa.minigameUI.noExit = true;
+		Play.Do("click Pause", "wait 0.5", "click Yes");
+		Assert.True(Play.Until(() => Time.timeScale == 1f && mapa.minigameUI.state == MinigameUIState.Visible, 3));
+		mapa.minigameUI.noExit = false;
+
 		// Escape opens the popup too; Yes quits with a fail to the back scene.
 		Play.Do("key Escape", "wait 0.5", "click Yes");
 		Assert.True(Play.Until(() => Application.loadedLevelName == "minigame_tester", 8));
 		Assert.Equal(MiniGameReturnFlag.Fail, Play.Game.minigameReturnFlag);
 		Assert.Equal(3, Play.Flag(25));
+	}
+
+	[Fact]
+	public void Job28_HidingTheBarRaisesItsEventUnlessAskedNotTo()
+	{
+		Assert.True(MapaTests.StartMapa());
+		MinigameUI ui = Play.Find<Mapa>().minigameUI;
+		int hidden = 0;
+		ui.Finished += status => { if (status == MinigameUI.UIHidden) hidden++; };
+		// Asked to, the hide raises its event (the scene replays its description and shows the bar).
+		ui.HideUI(true);
+		Assert.True(Play.Until(() => ui.state == MinigameUIState.Hidden, 3));
+		// Asked not to while already hidden: nothing to hide, so the next hide still raises it.
+		ui.HideUI(false);
+		Assert.True(Play.Until(() => ui.state == MinigameUIState.Visible, 8));
+		ui.HideUI();
+		Assert.True(Play.Until(() => ui.state == MinigameUIState.Hidden, 3));
+		Assert.Equal(2, hidden);
 	}
 
 	[Fact]
