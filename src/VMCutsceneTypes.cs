@@ -322,8 +322,8 @@ public class SFXCutscene : Cutscene
         base.Start();
         this.IsPlaying = false;
 
-        // The state is applied only on the first Start, when the item lookup happens. Later runs
-        // reuse the cached item but skip SetActiveState.
+        // The item is looked up on the first Start and reused by later runs; each run applies the
+        // state.
         if (item == null)
         {
             item = AdventureManager.Instance.FindItem<BaseAdventureItem>(actorId);
@@ -334,9 +334,9 @@ public class SFXCutscene : Cutscene
                     Debug.LogWarning("[Item_SetActive] Start: cannot find actorId " + actorId + ((debugData == null) ? (String.Empty) : (": " + debugData.ToString())));
                 return;
             }
-
-            item.SetActiveState(active);
         }
+
+        item.SetActiveState(active);
     }
 }
 

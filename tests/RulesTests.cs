@@ -277,6 +277,24 @@ public class RulesTests
 	}
 
 	[Fact]
+	public void Cutscenes_AnSFXStepSetsItsItemsStateEachTimeItPlays()
+	{
+		StoryScene("02ciocia");
+		BaseAdventureItem basket = Play.Game.FindItem<BaseAdventureItem>((int)AdventureGame.ActorSymbol.KOSZ);
+		RootCutscene hide = new RootCutscene(Cutscene.IgnoreCutsceneId, CutsceneFlags.Default, null,
+			new GroupCutscene(Cutscene.IgnoreCutsceneId, CutsceneFlags.Blocker, null, new SFXCutscene((int)AdventureGame.ActorSymbol.KOSZ, false)));
+		Cutscenes.InitCutscene(hide);
+		// Shown again between the runs: the second run hides the basket too.
+		for (int run = 0; run < 2; run++)
+		{
+			basket.SetActiveState(true);
+			Cutscenes.PlayCutscene(hide);
+			Assert.True(StepUntil(() => !hide.IsPlaying, 1));
+			Assert.False(basket.gameObject.active);
+		}
+	}
+
+	[Fact]
 	public void Cutscenes_TheIntroWaitsForItsQueuedDialogThenWalksThePigletToItsMarker()
 	{
 		Play.Start();
